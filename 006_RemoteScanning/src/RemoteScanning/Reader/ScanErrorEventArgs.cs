@@ -1,0 +1,17 @@
+using System;
+
+namespace RemoteScanning.Reader
+{
+    /// <summary>
+    /// Event data carrying the message of a failed scan.
+    /// </summary>
+    public class ScanErrorEventArgs : EventArgs
+    {
+        public ScanErrorEventArgs(string errorMessage)
+        {
+            ErrorMessage = errorMessage;
+        }
+
+        public string ErrorMessage { get; private set; }
+    }
+}
