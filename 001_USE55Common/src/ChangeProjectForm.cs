@@ -26,7 +26,7 @@ namespace USE55.Common
             // to.
             using var reader =
                 trProject.Command(
-                        sql: @"
+                        commandText: @"
 select s.ProjectName from sys.databases db
 	inner join TRDB1.dbo.ProjectSettings s
 		on s.ProjectDBName = db.name

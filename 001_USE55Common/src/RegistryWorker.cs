@@ -3,12 +3,6 @@ using Microsoft.Win32;
 
 namespace USE55.Common
 {
-    internal enum RegistryBranch
-    {
-        CurrentUser,
-        LocalMachine,
-    }
-
     /// <summary>
     /// Выполняет задачи, связанные с реестром
     /// </summary>

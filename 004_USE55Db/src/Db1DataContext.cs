@@ -20,17 +20,17 @@ namespace USE55.Db
 		internal Db1DataContext(string connectionString)
 			: base(connectionString.ToLower()) { }
 
-		public ITable<Db1StatReportsShortName> StatReportsShortNames { get { return GetTable<Db1StatReportsShortName>(); } }
-		public ITable<Db1File> Files { get { return GetTable<Db1File>(); } }
-		public ITable<Db1UserRoles> UserRoles { get { return GetTable<Db1UserRoles>(); } }
-		public ITable<Db1Users> Users { get { return GetTable<Db1Users>(); } }
-		public ITable<WebMonitoingStatus> WebMonitoingStatus { get { return GetTable<WebMonitoingStatus>(); } }
+		public ITable<Db1StatReportsShortName> StatReportsShortNames { get { return this.GetTable<Db1StatReportsShortName>(); } }
+		public ITable<Db1File> Files { get { return this.GetTable<Db1File>(); } }
+		public ITable<Db1UserRoles> UserRoles { get { return this.GetTable<Db1UserRoles>(); } }
+		public ITable<Db1Users> Users { get { return this.GetTable<Db1Users>(); } }
+		public ITable<WebMonitoingStatus> WebMonitoingStatus { get { return this.GetTable<WebMonitoingStatus>(); } }
 
 		public void EnsureTableCreated<T>()
 		{
 			var schema = DataProvider.GetSchemaProvider().GetSchema(this);
 
-			var att = typeof(T).GetFirstAttribute<TableAttribute>();
+			var att = typeof(T).GetAttribute<TableAttribute>();
 
 			// Table and schema names are compared exactly, so a case difference from the server's
 			// schema would try to create an existing table.

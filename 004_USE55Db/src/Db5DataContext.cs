@@ -21,13 +21,13 @@ namespace USE55.Db
         /// Tables are resolved through mapping attributes on the DB5 entity types; nothing here
         /// creates them.
         /// </summary>
-        public ITable<Db5Exam> Exams { get { return GetTable<Db5Exam>(); } }
-        public ITable<Db5ExamParams> ExamParams { get { return GetTable<Db5ExamParams>(); } }
-        public ITable<Db5Project> Projects { get { return GetTable<Db5Project>(); } }
-        public ITable<Db5Batch> Batches { get { return GetTable<Db5Batch>(); } }
-        public ITable<Db5Blank> Blanks { get { return GetTable<Db5Blank>(); } }
-        public ITable<Db5Field> Fields { get { return GetTable<Db5Field>(); } }
-        public ITable<Db5ChangedField> ChangedFields { get { return GetTable<Db5ChangedField>(); } }
-        public ITable<Db5BlankCheck> BlankChecks { get { return GetTable<Db5BlankCheck>(); } }
+        public ITable<Db5Exam> Exams { get { return this.GetTable<Db5Exam>(); } }
+        public ITable<Db5ExamParams> ExamParams { get { return this.GetTable<Db5ExamParams>(); } }
+        public ITable<Db5Project> Projects { get { return this.GetTable<Db5Project>(); } }
+        public ITable<Db5Batch> Batches { get { return this.GetTable<Db5Batch>(); } }
+        public ITable<Db5Blank> Blanks { get { return this.GetTable<Db5Blank>(); } }
+        public ITable<Db5Field> Fields { get { return this.GetTable<Db5Field>(); } }
+        public ITable<Db5ChangedField> ChangedFields { get { return this.GetTable<Db5ChangedField>(); } }
+        public ITable<Db5BlankCheck> BlankChecks { get { return this.GetTable<Db5BlankCheck>(); } }
     }
 }

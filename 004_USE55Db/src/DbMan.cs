@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LinqToDB.Data;
+using LinqToDB.DataProvider.SqlServer;
 using USE55.Db.DB2;
 using USE55.Db.Erbd;
 
@@ -46,8 +47,6 @@ namespace USE55.Db
 			UserName = sqlUserName;
 			Password = sqlUserPassword;
 
-			// Must precede any AddConfiguration call, which is passed a null provider and relies
-			// on this default.
 			DataConnection.DefaultDataProvider = "SqlServer";
 			AddConnectionString("TRDB1");
 			Initialized = true;
@@ -211,7 +210,7 @@ namespace USE55.Db
 			// Built once per name from the credentials at the time; later Init calls do not update
 			// already registered entries.
 			DataConnection.AddConfiguration(dbName.ToLower(), $"Server={HostName};Database={dbName};User ID={UserName};Password={Password};" +
-				"Application Name='OBVETIA TestReader'", null);
+				"Application Name='OBVETIA TestReader'", SqlServerTools.GetDataProvider(SqlServerVersion.v2012, SqlServerProvider.SystemDataSqlClient));
 
 			Added.Add(dbName.ToLower());
 		}

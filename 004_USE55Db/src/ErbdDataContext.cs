@@ -26,7 +26,7 @@ namespace USE55.Db
 		{
 			// GetTable does not hit the database. Rows are read only when the returned query is
 			// enumerated.
-			get { return GetTable<ErbdTestType>(); }
+			get { return this.GetTable<ErbdTestType>(); }
 		}
 
 		/// <summary>
@@ -34,7 +34,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdExam> Exams
 		{
-			get { return GetTable<ErbdExam>(); }
+			get { return this.GetTable<ErbdExam>(); }
 		}
 
 		/// <summary>
@@ -42,7 +42,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdSubject> Subjects
 		{
-			get { return GetTable<ErbdSubject>(); }
+			get { return this.GetTable<ErbdSubject>(); }
 		}
 
 		/// <summary>
@@ -50,7 +50,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdWave> Waves
 		{
-			get { return GetTable<ErbdWave>(); }
+			get { return this.GetTable<ErbdWave>(); }
 		}
 
 		/// <summary>
@@ -58,7 +58,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdArea> Areas
 		{
-			get { return GetTable<ErbdArea>(); }
+			get { return this.GetTable<ErbdArea>(); }
 		}
 
 		/// <summary>
@@ -66,7 +66,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdParticipant> Participants
 		{
-			get { return GetTable<ErbdParticipant>(); }
+			get { return this.GetTable<ErbdParticipant>(); }
 		}
 
 		/// <summary>
@@ -74,7 +74,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdGovernment> Governments
 		{
-			get { return GetTable<ErbdGovernment>(); }
+			get { return this.GetTable<ErbdGovernment>(); }
 		}
 
 		/// <summary>
@@ -82,7 +82,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdSchool> Schools
 		{
-			get { return GetTable<ErbdSchool>(); }
+			get { return this.GetTable<ErbdSchool>(); }
 		}
 
 		/// <summary>
@@ -90,7 +90,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdSchoolProperty> SchoolProperties
 		{
-			get { return GetTable<ErbdSchoolProperty>(); }
+			get { return this.GetTable<ErbdSchoolProperty>(); }
 		}
 
 		/// <summary>
@@ -98,7 +98,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdSchoolKind> SchoolKinds
 		{
-			get { return GetTable<ErbdSchoolKind>(); }
+			get { return this.GetTable<ErbdSchoolKind>(); }
 		}
 
 		/// <summary>
@@ -106,7 +106,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdSchoolType> SchoolTypes
 		{
-			get { return GetTable<ErbdSchoolType>(); }
+			get { return this.GetTable<ErbdSchoolType>(); }
 		}
 
 		/// <summary>
@@ -114,7 +114,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdHumanTest> HumanTests
 		{
-			get { return GetTable<ErbdHumanTest>(); }
+			get { return this.GetTable<ErbdHumanTest>(); }
 		}
 
 		/// <summary>
@@ -122,7 +122,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdMark> Marks
 		{
-			get { return GetTable<ErbdMark>(); }
+			get { return this.GetTable<ErbdMark>(); }
 		}
 
 		/// <summary>
@@ -130,7 +130,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdStation> Stations
 		{
-			get { return GetTable<ErbdStation>(); }
+			get { return this.GetTable<ErbdStation>(); }
 		}
 
 		/// <summary>
@@ -138,7 +138,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdAuditoriums> Auditoriums
 		{
-			get { return GetTable<ErbdAuditoriums>(); }
+			get { return this.GetTable<ErbdAuditoriums>(); }
 		}
 
 		/// <summary>
@@ -146,7 +146,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdStationExam> StationsExams
 		{
-			get { return GetTable<ErbdStationExam>(); }
+			get { return this.GetTable<ErbdStationExam>(); }
 		}
 
 		/// <summary>
@@ -156,7 +156,7 @@ namespace USE55.Db
 		{
 			// Links a participant to a room for a given exam, unlike StationsExams, which links
 			// them only to a station.
-			get { return GetTable<ErbdParticipantExamPlaceOnStation>(); }
+			get { return this.GetTable<ErbdParticipantExamPlaceOnStation>(); }
 		}
 
 		/// <summary>
@@ -164,7 +164,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdStationExamAuditorium> StationExamAuditoriums
 		{
-			get { return GetTable<ErbdStationExamAuditorium>(); }
+			get { return this.GetTable<ErbdStationExamAuditorium>(); }
 		}
 
 		/// <summary>
@@ -172,7 +172,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdStationsParticipantsInfo> StationsParticipantsInfo
 		{
-			get { return GetTable<ErbdStationsParticipantsInfo>(); }
+			get { return this.GetTable<ErbdStationsParticipantsInfo>(); }
 		}
 
 		/// <summary>
@@ -180,32 +180,32 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdSchoolParticipantsInfo> SchoolsParticipantsInfo
 		{
-			get { return GetTable<ErbdSchoolParticipantsInfo>(); }
+			get { return this.GetTable<ErbdSchoolParticipantsInfo>(); }
 		}
 
 		public ITable<ErbdStationForm> StationForm
 		{
-			get { return GetTable<ErbdStationForm>(); }
+			get { return this.GetTable<ErbdStationForm>(); }
 		}
 
 		public ITable<ErbdStationFormFields> StationFormFields
 		{
-			get { return GetTable<ErbdStationFormFields>(); }
+			get { return this.GetTable<ErbdStationFormFields>(); }
 		}
 
 		public ITable<ErbdStationFormAuditoryFields> StationFormAuditoryFields
 		{
-			get { return GetTable<ErbdStationFormAuditoryFields>(); }
+			get { return this.GetTable<ErbdStationFormAuditoryFields>(); }
 		}
 
 		public ITable<ErbdStationFormsFieldsHelper> StationFormsFieldsHelper
 		{
-			get { return GetTable<ErbdStationFormsFieldsHelper>(); }
+			get { return this.GetTable<ErbdStationFormsFieldsHelper>(); }
 		}
 
 		public ITable<ErbdStationFormAct> StationFormAct
 		{
-			get { return GetTable<ErbdStationFormAct>(); }
+			get { return this.GetTable<ErbdStationFormAct>(); }
 		}
 
 		/// <summary>
@@ -215,7 +215,7 @@ namespace USE55.Db
 		{
 			// Blank fields are mapped as raw byte arrays, so filtering on them compares bytes
 			// rather than text.
-			get { return GetTable<ErbdDCImages>(); }
+			get { return this.GetTable<ErbdDCImages>(); }
 		}
 
 		/// <summary>
@@ -223,7 +223,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdFormPackages> FormPackages
 		{
-			get { return GetTable<ErbdFormPackages>(); }
+			get { return this.GetTable<ErbdFormPackages>(); }
 		}
 
 		/// <summary>
@@ -231,7 +231,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdForms> Forms
 		{
-			get { return GetTable<ErbdForms>(); }
+			get { return this.GetTable<ErbdForms>(); }
 		}
 
 		/// <summary>
@@ -239,7 +239,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdSheetR> SheetsR
 		{
-			get { return GetTable<ErbdSheetR>(); }
+			get { return this.GetTable<ErbdSheetR>(); }
 		}
 
 		/// <summary>
@@ -247,7 +247,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdSheetAb> SheetsAb
 		{
-			get { return GetTable<ErbdSheetAb>(); }
+			get { return this.GetTable<ErbdSheetAb>(); }
 		}
 
 		/// <summary>
@@ -255,7 +255,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdSheetC> SheetsC
 		{
-			get { return GetTable<ErbdSheetC>(); }
+			get { return this.GetTable<ErbdSheetC>(); }
 		}
 
 		/// <summary>
@@ -263,7 +263,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdPrintBarcodeNumber> PrintBarcodeNumbers
 		{
-			get { return GetTable<ErbdPrintBarcodeNumber>(); }
+			get { return this.GetTable<ErbdPrintBarcodeNumber>(); }
 		}
 
 		/// <summary>
@@ -273,7 +273,7 @@ namespace USE55.Db
 		{
 			// The composite key of a package is PackageId plus Region, so lookups by PackageId
 			// alone may match rows from several regions.
-			get { return GetTable<ErbdPackage>(); }
+			get { return this.GetTable<ErbdPackage>(); }
 		}
 
 		/// <summary>
@@ -283,7 +283,7 @@ namespace USE55.Db
 		{
 			// This set maps the same table as Governments through a different, keyless class, for
 			// reading region and processing-centre details.
-			get { return GetTable<ErbdCurrentRegion>(); }
+			get { return this.GetTable<ErbdCurrentRegion>(); }
 		}
 
 		/// <summary>
@@ -291,7 +291,7 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdRegion> Regions
 		{
-			get { return GetTable<ErbdRegion>(); }
+			get { return this.GetTable<ErbdRegion>(); }
 		}
 
 		/// <summary>
@@ -300,12 +300,12 @@ namespace USE55.Db
 		/// </summary>
 		public ITable<ErbdSetting> Settings
 		{
-			get { return GetTable<ErbdSetting>(); }
+			get { return this.GetTable<ErbdSetting>(); }
 		}
 
 		public ITable<ErbdParticipantCategory> ParticipantCategories
 		{
-			get { return GetTable<ErbdParticipantCategory>(); }
+			get { return this.GetTable<ErbdParticipantCategory>(); }
 		}
 	}
 }
