@@ -374,6 +374,11 @@ namespace CREngine
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(24)]
 		public virtual extern void LoadFromMemory([In] long HGlobal);
+		public virtual extern bool UseFastBinarization { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+		public virtual extern bool DiscardColorImage { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+		public virtual extern bool CorrectSkew { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+		public virtual extern bool AutoOverwriteResolution { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+		public virtual extern PhotoProcessingModeEnum PhotoProcessingMode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
 	}
 
 	/// <summary>

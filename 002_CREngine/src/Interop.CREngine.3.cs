@@ -379,6 +379,7 @@ namespace CREngine
         [System.Runtime.InteropServices.DispIdAttribute(46)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
         CREngine.IRegionsCollection FindBlackSquares();
+        CREngine.IImage BlackWhiteImage { [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
     
     /// <summary>

@@ -409,6 +409,11 @@ namespace CREngine {
         [System.Runtime.InteropServices.DispIdAttribute(((int)(24)))]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void LoadFromMemory([System.Runtime.InteropServices.InAttribute()] long HGlobal);
+        bool UseFastBinarization { [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] set; }
+        bool DiscardColorImage { [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] set; }
+        bool CorrectSkew { [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] set; }
+        bool AutoOverwriteResolution { [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] set; }
+        CREngine.PhotoProcessingModeEnum PhotoProcessingMode { [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] set; }
     }
     
     /// <summary>

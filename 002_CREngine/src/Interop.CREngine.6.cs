@@ -220,6 +220,7 @@ namespace CREngine
         public virtual extern void RemoveGarbage([MarshalAs(UnmanagedType.Interface), In] IRegion Region = null, [In] int GarbageSize = -1);
         [DispId(0x2e), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IRegionsCollection FindBlackSquares();
+        public virtual extern IImage BlackWhiteImage { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("ca102010-0000-4b0e-8ec8-631eef210b80")]

@@ -189,7 +189,8 @@ namespace FREngine
     {
         SS_Disconnected,
         SS_Idle,
-        SS_Busy
+        SS_Busy,
+        SSS_NotReady
     }
 
     [TypeIdentifier("12000000-0000-1056-976E-008048D53AE3", "FREngine.RotationTypeEnum")]
@@ -296,5 +297,5 @@ namespace RemoteScanning.Reader.FRE
     /// GetProcAddress; the string and bool layout must match the native export exactly.
     /// </summary>
     [UnmanagedFunctionPointer(CallingConvention.StdCall, CharSet=CharSet.Unicode)]
-    internal delegate int InitializeEngine(string customerProjectId, string licensePath, string licensePassword, string tempFolder, string dataFolder, bool isSharedCpuCoresMode, ref global::FREngine.IEngine engine);
+    internal delegate int InitializeEngine(string customerProjectId, string licensePath, string licensePassword, string tempFolder, string dataFolder, bool isSharedCpuCoresMode, out global::FREngine.IEngine engine);
 }

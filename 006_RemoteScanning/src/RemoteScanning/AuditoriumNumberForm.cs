@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using RemoteScanning.Package;
 using USE55.Common;
 using USE55.Common.MsgBoxes;
-using USE55.Common.Model;
 
 namespace RemoteScanning {
     /// <summary>

@@ -9,6 +9,7 @@ using RemoteScanning.Common;
 using RemoteScanning.Package;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
 using System.IO;
 using System.Linq;
 using RemoteScanning.Reader;
@@ -59,8 +60,18 @@ namespace RemoteScanning
 
             _log = log;
 
-            AppContext.ScanManager.ImageScanned += new ScannedImageEventHandler(ScanManager_ImageScanned);
-            AppContext.ScanManager.ScanCompleted += new EventHandler(ScanManager_ScanCompleted);
+            // Without the recognition engine the screen still shows and saves the pages already
+            // scanned; the reason is shown to the user.
+            try
+            {
+                AppContext.ScanManager.ImageScanned += new ScannedImageEventHandler(ScanManager_ImageScanned);
+                AppContext.ScanManager.ScanCompleted += new EventHandler(ScanManager_ScanCompleted);
+                AppContext.ScanManager.ScanError += new ScanErroredEventHandler(ScanManager_ScanError);
+            }
+            catch (Exception ex)
+            {
+                ExceptionProcessor.ProcessException(ex);
+            }
 
             tlMain.SelectionChanged += new EventHandler(TlMain_SelectionChanged);
             tlMain.KeyUp += new KeyEventHandler(TlMain_KeyUp);
@@ -105,6 +116,21 @@ namespace RemoteScanning
             // Cleared last, after the pages are in the tree, so the next scan or import starts
             // counting from zero.
             newScannedImages.Clear();
+        }
+
+        /// <summary>
+        /// A failed scan is shown to the user and the screen is enabled again with the pages
+        /// scanned so far.
+        /// </summary>
+        void ScanManager_ScanError(object sender, ScanErrorEventArgs e)
+        {
+            if (!Visible)
+            {
+                return;
+            }
+
+            MsgBoxExcl.Show(e.ErrorMessage);
+            ScanManager_ScanCompleted(sender, EventArgs.Empty);
         }
 
         void ScanManager_ImageScanned(object sender, ImageScannedEventArgs e)
@@ -360,7 +386,11 @@ namespace RemoteScanning
 
             scanner = RemoteScanning.Reader.Scanner.Create(AppContext.Settings.Scanner);
 
-            AppContext.ScanManager.ScanNative(scanner, true);
+            string error = AppContext.ScanManager.ScanNative(scanner, true);
+            if (error != null)
+            {
+                ScanManager_ScanError(null, new ScanErrorEventArgs(error));
+            }
         }
 
         private void ShowScanningLabel()
@@ -536,7 +566,7 @@ namespace RemoteScanning
             }
         }
 
-        protected TreeListNode AddImageNode(TreeListNode node, ScannedImage img, bool isBackSide)
+        protected TreeListNode AddImageNode(TreeListNode node, ScannedImage img, bool isBackSide = false)
         {
             var imgObj = new TreeListImageObject();
             imgObj.ScannedImage = img;

@@ -12,6 +12,7 @@ using USE55.Common.Exceptions;
 using USE55.Common.MsgBoxes;
 using USE55.Controls;
 using PlanningExam = RemoteScanning.Common.Exam;
+using Consts = USE55.Common.Consts;
 
 namespace RemoteScanning
 {

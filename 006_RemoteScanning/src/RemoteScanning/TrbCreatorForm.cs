@@ -86,6 +86,10 @@ namespace RemoteScanning
                 // keep their last progress values.
                 ExceptionProcessor.ProcessException(e.Error);
             }
+            else if (e.Cancelled)
+            {
+                lblText.Text = "Экспорт прерван.";
+            }
             else
             {
                 lblText.Text = "Данные успшено экспортированы.";
@@ -114,6 +118,14 @@ namespace RemoteScanning
 
             foreach (TrbCreatorParams p in list)
             {
+                // Cancel stops the export between files; the files already written keep their
+                // saved export flags.
+                if (bw.CancellationPending)
+                {
+                    eventArgs.Cancel = true;
+                    return;
+                }
+
                 string pstr = "Сохранение файла " + p.GetFileName(exam);
                 bw.ReportProgress(progressCnt, pstr);
 
@@ -196,6 +208,11 @@ namespace RemoteScanning
             }
         }
 
+        void btnCancel_Click(object sender, EventArgs e)
+        {
+            bgCreator.CancelAsync();
+        }
+
         void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -246,6 +263,7 @@ namespace RemoteScanning
             btnCancel.TabIndex = 3;
             btnCancel.Text = "Отмена";
             btnCancel.UseVisualStyleBackColor = true;
+            btnCancel.Click += new EventHandler(btnCancel_Click);
 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;

@@ -6,7 +6,7 @@ namespace RemoteScanning.Reader
     /// <summary>
     /// Event arguments for ScannedImage event
     /// </summary>
-    public class ImageScannedEventArgs : EventArgs
+    public partial class ImageScannedEventArgs : EventArgs
     {
         /// <summary>
         /// Writable because ScanSessionName has an internal setter.
@@ -47,14 +47,6 @@ namespace RemoteScanning.Reader
             {
                 return _imageName;
             }
-        }
-
-        /// <summary>
-        /// Leaves ImageName null; handlers must allow for that.
-        /// </summary>
-        public ImageScannedEventArgs(string aScanSessionName)
-        {
-            _scanSessionName = aScanSessionName;
         }
 
         public ImageScannedEventArgs(string aScanSessionName, string aImageName)

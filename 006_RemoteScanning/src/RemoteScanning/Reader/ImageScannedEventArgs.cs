@@ -5,7 +5,7 @@ namespace RemoteScanning.Reader
     /// <summary>
     /// Event data carrying the path of one scanned image.
     /// </summary>
-    public class ImageScannedEventArgs : EventArgs
+    public partial class ImageScannedEventArgs : EventArgs
     {
         public ImageScannedEventArgs(string filePath)
         {

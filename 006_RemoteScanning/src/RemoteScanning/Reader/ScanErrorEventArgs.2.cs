@@ -5,7 +5,7 @@ namespace RemoteScanning.Reader
     /// <summary>
     /// Scan error event arguments.
     /// </summary>
-    public class ScanErrorEventArgs : EventArgs 
+    public partial class ScanErrorEventArgs : EventArgs 
     {
         /// <summary>
         /// Name of the scanning session where error occured 

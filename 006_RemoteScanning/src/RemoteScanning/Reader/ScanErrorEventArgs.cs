@@ -5,7 +5,7 @@ namespace RemoteScanning.Reader
     /// <summary>
     /// Event data carrying the message of a failed scan.
     /// </summary>
-    public class ScanErrorEventArgs : EventArgs
+    public partial class ScanErrorEventArgs : EventArgs
     {
         public ScanErrorEventArgs(string errorMessage)
         {

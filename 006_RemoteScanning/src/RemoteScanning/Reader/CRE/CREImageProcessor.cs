@@ -44,7 +44,7 @@ namespace RemoteScanning.Reader.CRE
 				var document = _engine.CreateCRDocumentFromImage(img, null);
 				tiffWriter.AddPage(document.Pages[0].ImageDocument.BlackWhiteImage);
 			}
-			Marshal.ReleaseComObject(tiffWriter);
+			if (Marshal.IsComObject(tiffWriter)) Marshal.ReleaseComObject(tiffWriter);
 		}
 
 		/// <summary>

@@ -8,5 +8,5 @@ namespace RemoteScanning.Reader.CRE
     /// cannot share one delegate type.
     /// </summary>
     [UnmanagedFunctionPointer(CallingConvention.StdCall, CharSet=CharSet.Unicode)]
-    internal delegate int InitializeEngine(string customerProjectId, string licensePath, string licensePassword, string tempFolder, string dataFolder, bool isSharedCpuCoresMode, ref CREngine.IEngine engine);
+    internal delegate int InitializeEngine(string customerProjectId, string licensePath, string licensePassword, string tempFolder, string dataFolder, bool isSharedCpuCoresMode, out CREngine.IEngine engine);
 }

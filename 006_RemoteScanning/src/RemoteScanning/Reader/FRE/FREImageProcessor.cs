@@ -38,7 +38,7 @@ namespace RemoteScanning.Reader.FRE
             }
 
             // Releasing the writer ends it, so the file can be used only after this line.
-            Marshal.ReleaseComObject(writer);
+            if (Marshal.IsComObject(writer)) Marshal.ReleaseComObject(writer);
         }
 
         public override void RotateImageClockwise(string imgPath, string newImgPath)

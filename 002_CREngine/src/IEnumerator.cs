@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 
 namespace CREngine
 {
-	[TypeIdentifier]
 	[ComImport]
 	[Guid("CA101035-0000-4B0E-8EC8-631EEF210B80")]
 	public interface IEnumerator

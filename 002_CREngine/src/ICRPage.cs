@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 namespace CREngine
 {
 	[Guid("CA101041-0000-4B0E-8EC8-631EEF210B80")]
-	[TypeIdentifier]
 	[ComImport]
 	public interface ICRPage
 	{

@@ -9,7 +9,6 @@ namespace CREngine
 	/// </summary>
 	[Guid("CA101031-0000-4B0E-8EC8-631EEF210B80")]
 	[ComImport]
-	[TypeIdentifier]
 	public interface IEngine
 	{
 		[DispId(3)]

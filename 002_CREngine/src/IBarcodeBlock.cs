@@ -7,7 +7,6 @@ namespace CREngine
 	/// Barcode block; obtained from IBlock.GetAsBarcodeBlock when the block type is BT_Barcode.
 	/// </summary>
 	[Guid("CA10100A-0000-4B0E-8EC8-631EEF210B80")]
-	[TypeIdentifier]
 	[ComImport]
 	public interface IBarcodeBlock : IBlock
 	{
