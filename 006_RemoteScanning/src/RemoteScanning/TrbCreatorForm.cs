@@ -55,6 +55,16 @@ namespace RemoteScanning
             prBar.Maximum = list.Count;
         }
 
+        /// <summary>
+        /// Without a window manager (Mono under Xvfb) the form is never activated, so its first
+        /// showing starts the export as well; the flag keeps it to one start.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            OnActivated(e);
+        }
+
         protected override void OnActivated(EventArgs e)
         {
             base.OnActivated(e);
