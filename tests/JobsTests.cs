@@ -189,7 +189,7 @@ namespace RemoteScanning.Tests
             return package;
         }
 
-        static Func<Form, bool> ChooseFolder(string folder)
+        internal static Func<Form, bool> ChooseFolder(string folder)
         {
             return form =>
             {
@@ -202,7 +202,7 @@ namespace RemoteScanning.Tests
         /// <summary>
         /// Waits for the export to end, keeps its last text and closes the window.
         /// </summary>
-        static Func<Form, bool> WaitExport(List<string> texts, bool cancel = false)
+        internal static Func<Form, bool> WaitExport(List<string> texts, bool cancel = false)
         {
             return form =>
             {

@@ -66,10 +66,10 @@ namespace RemoteScanning.Tests
             return dir;
         }
 
-        /// <summary>A white A4 page at 150 dpi with a ruled line and, if given, a CODE_128 barcode.</summary>
-        private static Bitmap Page(string barcode)
+        /// <summary>A white A4 page (150 dpi unless told) with a ruled line and, if given, a CODE_128 barcode.</summary>
+        internal static Bitmap Page(string barcode, int dpi = PageDpi)
         {
-            var page = new Bitmap(PageWidth, PageHeight, PixelFormat.Format32bppArgb);
+            var page = new Bitmap(PageWidth * dpi / PageDpi, PageHeight * dpi / PageDpi, PixelFormat.Format32bppArgb);
             using (var g = Graphics.FromImage(page))
             {
                 g.Clear(Color.White);
@@ -91,7 +91,7 @@ namespace RemoteScanning.Tests
         }
 
         /// <summary>An 8-bit grayscale multi-page TIFF (libgdiplus cannot write several frames).</summary>
-        private static void WriteTiff(string path, params Bitmap[] pages)
+        internal static void WriteTiff(string path, params Bitmap[] pages)
         {
             using (Tiff tif = Tiff.Open(path, "w"))
             {
@@ -106,8 +106,8 @@ namespace RemoteScanning.Tests
                     tif.SetField(TiffTag.COMPRESSION, Compression.LZW);
                     tif.SetField(TiffTag.ROWSPERSTRIP, 64);
                     tif.SetField(TiffTag.RESOLUTIONUNIT, ResUnit.INCH);
-                    tif.SetField(TiffTag.XRESOLUTION, (float)PageDpi);
-                    tif.SetField(TiffTag.YRESOLUTION, (float)PageDpi);
+                    tif.SetField(TiffTag.XRESOLUTION, (float)PageDpi * page.Width / PageWidth);
+                    tif.SetField(TiffTag.YRESOLUTION, (float)PageDpi * page.Width / PageWidth);
                     BitmapData data = page.LockBits(new Rectangle(0, 0, page.Width, page.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
                     var bgra = new byte[data.Stride * page.Height];
                     Marshal.Copy(data.Scan0, bgra, 0, bgra.Length);

@@ -88,23 +88,33 @@ namespace RemoteScanning.Tests
 
     /// <summary>
     /// Answers the modal windows the program opens while a test drives it. Message boxes are
-    /// recorded and answered with MessageAnswer; any other modal form is handed to the next
-    /// handler, on every tick until the handler returns true.
+    /// recorded and answered (Yes unless MessageAnswers says otherwise); any other modal form is
+    /// handed to the next handler, on every tick until the handler returns true. Two timers run,
+    /// so that a window a handler opens in turn is answered by the other one.
     /// </summary>
     sealed class Dialogs : IDisposable
     {
-        readonly Queue<Func<Form, bool>> _handlers;
-        readonly Timer _timer = new Timer { Interval = 50 };
+        readonly List<Func<Form, bool>> _handlers;
+        readonly Timer[] _timers = { new Timer { Interval = 50 }, new Timer { Interval = 50 } };
+        Form _handled;
 
         public List<string> Messages { get; } = new List<string>();
-        public DialogResult MessageAnswer { get; set; } = DialogResult.Yes;
+
+        /// <summary>
+        /// Answers for the next message boxes in turn; the others get Yes.
+        /// </summary>
+        public Queue<DialogResult> MessageAnswers { get; } = new Queue<DialogResult>();
+
         public int Pending { get { return _handlers.Count; } }
 
         public Dialogs(params Func<Form, bool>[] handlers)
         {
-            _handlers = new Queue<Func<Form, bool>>(handlers);
-            _timer.Tick += Tick;
-            _timer.Start();
+            _handlers = handlers.ToList();
+            foreach (var timer in _timers)
+            {
+                timer.Tick += Tick;
+                timer.Start();
+            }
         }
 
         /// <summary>
@@ -121,7 +131,7 @@ namespace RemoteScanning.Tests
         }
 
         /// <summary>
-        /// A handler that clicks the form's button with the given name.
+        /// A handler that sets the form up and clicks its button with the given name.
         /// </summary>
         public static Func<Form, bool> Click<T>(Action<T> setUp, string buttonName) where T : Form
         {
@@ -142,26 +152,32 @@ namespace RemoteScanning.Tests
             if (form.GetType().Name == "MessageBoxForm")
             {
                 Messages.Add(Ui.Field<string>(form, "msgbox_text"));
-                form.DialogResult = MessageAnswer;
+                form.DialogResult = MessageAnswers.Count > 0 ? MessageAnswers.Dequeue() : DialogResult.Yes;
+                _handled = null;
+                return;
             }
-            else if (_handlers.Count > 0)
+
+            // A form a handler has ended may still show for a moment: it is not handed on again.
+            if (form == _handled || _handlers.Count == 0)
+                return;
+
+            var handler = _handlers[0];
+            _handlers.RemoveAt(0);
+            _handled = form;
+            if (!handler(form))
             {
-                // The handler runs after this tick, with the timer going again, so that a window it
-                // opens in turn is answered too.
-                _timer.Stop();
-                form.BeginInvoke(new Action(() =>
-                {
-                    _timer.Start();
-                    if (_handlers.Peek()(form))
-                        _handlers.Dequeue();
-                }));
+                _handlers.Insert(0, handler);
+                _handled = null;
             }
         }
 
         public void Dispose()
         {
-            _timer.Stop();
-            _timer.Dispose();
+            foreach (var timer in _timers)
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
         }
     }
 }
