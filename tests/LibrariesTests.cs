@@ -224,6 +224,7 @@ namespace RemoteScanning.Tests
         [Fact]
         public void DbMan_RulesWithoutServer()
         {
+            Assert.Throws<InvalidOperationException>(() => DbMan.Db1());
             Assert.Throws<ArgumentNullException>(() => DbMan.SetCurrent(null));
             Assert.Throws<ArgumentException>(() => DbMan.SetCurrent("OtherDb"));
 
@@ -244,6 +245,11 @@ namespace RemoteScanning.Tests
             {
                 Assert.NotNull(erbd.Stations);
             }
+
+            // The project is set before its database is read, which needs the server.
+            Assert.ThrowsAny<Exception>(() => DbMan.SetCurrectProject("Test"));
+            Assert.Equal("Test", DbMan.CurrectProjectName);
+            Assert.Contains("Database=TR55DB2Test", DbMan.Db2ConnectionString());
         }
     }
 }
