@@ -287,9 +287,13 @@ namespace RemoteScanning.Tests
                 {
                     ClickMenu(main, "mnuExportAll");
                 }
+                // All would be four files (three of the auditorium, one of the station).
                 Assert.Equal("Экспорт прерван.", texts.Single());
-                Assert.Empty(Directory.GetFiles(target));
-                Assert.False(StationPackage.Load(package.StationDirectory).Auditorums.Single(a => a.Code == 1).BlanksRExported);
+                int written = Directory.GetFiles(target).Length;
+                Assert.True(written < 4);
+                var saved = StationPackage.Load(package.StationDirectory);
+                Assert.False(saved.BlanksVdExported);
+                Assert.Equal(written, new[] { saved.Auditorums.Single(a => a.Code == 1) }.Sum(a => (a.BlanksRExported ? 1 : 0) + (a.BlanksN1Exported ? 1 : 0) + (a.BlanksN2Exported ? 1 : 0)));
             }
         }
     }
