@@ -66,7 +66,7 @@ namespace RemoteScanning.Tests
             var node = tree.Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetDisplayText(tree.Columns[0]) == "Аудитория " + code);
             tree.Selection.Clear();
             tree.Selection.Add(node);
-            Ui.Field<ToolStripItem>(_main.ExamTree, "mnuShowAuditoriumBlanks").PerformClick();
+            Ui.Click(_main.ExamTree, "mnuShowAuditoriumBlanks");
             return _main.CurrentBlanks;
         }
 
@@ -81,12 +81,10 @@ namespace RemoteScanning.Tests
             tree.Selection.Add(node);
         }
 
-        void Click(object owner, string name) => Ui.Field<ToolStripItem>(owner, name).PerformClick();
-
         void Scan(string folder)
         {
             Environment.SetEnvironmentVariable(ScannerFolder, folder);
-            Click(_main, "btnScan");
+            Ui.Click(_main, "btnScan");
         }
 
         [Fact]
@@ -96,7 +94,7 @@ namespace RemoteScanning.Tests
             var blanks = OpenAuditorium(1);
             using (var dialogs = new Dialogs(Dialogs.Click<SelectScannnerForm>(f => Ui.Find<ListBox>(f, "lstScanners").SelectedIndex = 0, "btnOk")))
             {
-                Click(_main, "btnScanner");
+                Ui.Click(_main, "btnScanner");
                 Assert.Equal(0, dialogs.Pending);
             }
             Assert.EndsWith("(TWAIN)", Settings.Load(_settings.FilePath).Scanner);
@@ -123,7 +121,7 @@ namespace RemoteScanning.Tests
                 return true;
             }))
             {
-                Click(_main, "btnAddImages");
+                Ui.Click(_main, "btnAddImages");
                 for (int i = 0; i < 400 && Group(blanks, "_bo2Node").Count < 2; i++)
                 {
                     Application.DoEvents();
@@ -153,24 +151,24 @@ namespace RemoteScanning.Tests
 
             // Make it the first page, retype the second answer blank and delete it.
             using (new Dialogs(Dialogs.Answer<ChangePageNumberForm>(f => Ui.Find<NumericUpDown>(f, "numPageNumber").Value = 1)))
-                Click(blanks, "mnuChangePageNumber");
+                Ui.Click(blanks, "mnuChangePageNumber");
             Assert.Equal(new[] { registrations[1], registrations[0] }, Group(blanks, "_brNode").Select(Image));
 
             Select(blanks, Group(blanks, "_bo2Node")[1]);
             using (new Dialogs(Dialogs.Answer<ChangeBlankTypeForm>(f => Ui.Find<ListBox>(f, "lstBlankTypes").SelectedIndex = 2)))
-                Click(blanks, "mnuChangeBlankType");
+                Ui.Click(blanks, "mnuChangeBlankType");
             Assert.Equal(BlankTypes.N2Dop, answers[1].BlankType);
             Assert.Equal("2. Дополнительный бланк", Group(blanks, "_bo2Node")[1].GetDisplayText(Ui.Field<TreeList>(blanks, "tlMain").Columns[0]));
 
             Select(blanks, Group(blanks, "_bo2Node")[1]);
             using (new Dialogs())
-                Click(blanks, "mnuDeleteBlanks");
+                Ui.Click(blanks, "mnuDeleteBlanks");
             Assert.Single(Group(blanks, "_bo2Node"));
 
             // Two registration blanks but one answer blank: saving asks before it goes on.
             using (var dialogs = new Dialogs())
             {
-                Click(_main, "btnSave");
+                Ui.Click(_main, "btnSave");
                 Assert.Equal("Сохранить?", dialogs.Messages[0]);
                 Assert.Contains("Не совпадает количество бланков регистрации и бланков ответов № 2.", dialogs.Messages[1]);
             }
@@ -204,20 +202,20 @@ namespace RemoteScanning.Tests
 
             using (var dialogs = new Dialogs())
             {
-                Click(_main, "btnSave");
+                Ui.Click(_main, "btnSave");
                 Assert.Equal("Присутствуют ошибки. Сохранение невозможно.", dialogs.Messages.Single());
             }
 
             // Without the unrecognised page: one registration blank for two participants, and No keeps it unsaved.
             Select(blanks, Group(blanks, "_undefNode")[0]);
             using (new Dialogs())
-                Click(blanks, "mnuDeleteBlanks");
+                Ui.Click(blanks, "mnuDeleteBlanks");
             Assert.False(errorsLink.Visible);
             using (var dialogs = new Dialogs())
             {
                 dialogs.MessageAnswers.Enqueue(DialogResult.Yes);
                 dialogs.MessageAnswers.Enqueue(DialogResult.No);
-                Click(_main, "btnSave");
+                Ui.Click(_main, "btnSave");
                 Assert.Contains("Не совпадает количество бланков регистрации и бланков ответов № 2.", dialogs.Messages[1]);
             }
             Assert.Same(blanks, _main.CurrentBlanks);
@@ -261,7 +259,7 @@ namespace RemoteScanning.Tests
             var texts = new List<string>();
 
             using (new Dialogs(JobsTests.ChooseFolder(target), JobsTests.WaitExport(texts)))
-                Click(_main.ExamTree, "mnuCreateTrbForStation");
+                Ui.Click(_main.ExamTree, "mnuCreateTrbForStation");
 
             Assert.Equal("Данные успшено экспортированы.", texts.Single());
             using (var tiff = System.Drawing.Image.FromFile(Path.Combine(target, "GVE9_1234_7777_28.05.2026_01_F.tiff")))

@@ -34,8 +34,6 @@ namespace RemoteScanning.Tests
 
         static TreeListNode Auditorium(TreeList tree, TreeListNode station, int code) => station.Nodes.Cast<TreeListNode>().Single(n => Text(tree, n) == "Аудитория " + code);
 
-        static void ClickMenu(object owner, string name) => Ui.Field<ToolStripItem>(owner, name).PerformClick();
-
         static MainForm Start()
         {
             Ui.ResetEngine();
@@ -75,7 +73,7 @@ namespace RemoteScanning.Tests
                     Dialogs.Click<NewStationForm>(f => Ui.Find<TextBox>(f, "txtStationCode").Text = "", "btnOk"),
                     Dialogs.Click<NewStationForm>(f => { Ui.Find<TextBox>(f, "txtStationCode").Text = "4321"; Ui.Find<TextBox>(f, "txtStationName").Text = "Гимназия"; }, "btnOk")))
                 {
-                    ClickMenu(main, "btnMainAddStation");
+                    Ui.Click(main, "btnMainAddStation");
                     Assert.Equal(2, dialogs.Messages.Count);
                     Assert.Contains("уже существует", dialogs.Messages[0]);
                 }
@@ -88,7 +86,7 @@ namespace RemoteScanning.Tests
                     Dialogs.Click<AuditoriumNumberForm>(f => { Ui.Find<TextBox>(f, "txtAuditoriumCode").Text = "12345"; Ui.Find<TextBox>(f, "txtParticipants").Text = "10"; }, "btnOk"),
                     Dialogs.Click<AuditoriumNumberForm>(f => Ui.Find<TextBox>(f, "txtAuditoriumCode").Text = "7", "btnOk")))
                 {
-                    ClickMenu(main, "btnMainAddAuditorium");
+                    Ui.Click(main, "btnMainAddAuditorium");
                     Assert.Contains("не более 4 символов", dialogs.Messages.Single());
                 }
                 Assert.Equal("Аудитория 7", Text(tree, station.Nodes.Cast<TreeListNode>().Single()));
@@ -101,7 +99,7 @@ namespace RemoteScanning.Tests
                 Select(tree, Auditorium(tree, planned, 2));
                 using (var dialogs = new Dialogs())
                 {
-                    ClickMenu(main.ExamTree, "mnuDeleteAuditorium");
+                    Ui.Click(main.ExamTree, "mnuDeleteAuditorium");
                     Assert.Equal("Удалить аудиторию?", dialogs.Messages.Single());
                 }
                 var package = StationPackage.Load(Path.Combine(examDir, "1234"));
@@ -113,7 +111,7 @@ namespace RemoteScanning.Tests
                 Select(tree, Station(tree, 4321));
                 using (new Dialogs())
                 {
-                    ClickMenu(main.ExamTree, "mnuDeleteStation");
+                    Ui.Click(main.ExamTree, "mnuDeleteStation");
                 }
                 Assert.False(Directory.Exists(Path.Combine(examDir, "4321")));
                 Assert.Single(tree.Nodes.Cast<TreeListNode>());
@@ -130,7 +128,7 @@ namespace RemoteScanning.Tests
                 Select(tree, Auditorium(tree, Station(tree, 1234), 2));
                 using (var dialogs = new Dialogs())
                 {
-                    ClickMenu(main.ExamTree, "mnuShowAuditoriumBlanks");
+                    Ui.Click(main.ExamTree, "mnuShowAuditoriumBlanks");
                     // Without the engine the screen opens on what is saved and says why it cannot scan.
                     Assert.Contains("не найден", dialogs.Messages.Single());
                 }
@@ -142,7 +140,7 @@ namespace RemoteScanning.Tests
 
                 using (var dialogs = new Dialogs())
                 {
-                    ClickMenu(main, "btnClose");
+                    Ui.Click(main, "btnClose");
                 }
                 Assert.Null(main.CurrentBlanks);
                 Assert.True(main.ExamTree.Visible);
@@ -150,13 +148,13 @@ namespace RemoteScanning.Tests
                 Select(tree, Station(tree, 1234));
                 using (new Dialogs())
                 {
-                    ClickMenu(main.ExamTree, "mnuShowVdBlanks");
+                    Ui.Click(main.ExamTree, "mnuShowVdBlanks");
                 }
                 Assert.IsType<VdBlanksControl>(main.CurrentBlanks);
                 Assert.Equal("1234 (Школа № 1)", Ui.Find<Label>(main.CurrentBlanks, "lblStation").Text);
                 using (new Dialogs())
                 {
-                    ClickMenu(main, "btnClose");
+                    Ui.Click(main, "btnClose");
                 }
                 Assert.True(main.ExamTree.Visible);
             }
@@ -234,7 +232,7 @@ namespace RemoteScanning.Tests
                 Select(tree, Auditorium(tree, Station(tree, 1234), 1));
                 using (var dialogs = new Dialogs(ChooseFolder(target), WaitExport(texts)))
                 {
-                    ClickMenu(main.ExamTree, "mnuCreateTrbForAuditorium");
+                    Ui.Click(main.ExamTree, "mnuCreateTrbForAuditorium");
                     Assert.Equal(0, dialogs.Pending);
                 }
                 Assert.Equal("Данные успшено экспортированы.", texts.Single());
@@ -263,7 +261,7 @@ namespace RemoteScanning.Tests
                 Select(tree, Station(tree, 1234));
                 using (var dialogs = new Dialogs(ChooseFolder(target2), WaitExport(texts)))
                 {
-                    ClickMenu(main, "mnuExportSelected");
+                    Ui.Click(main, "mnuExportSelected");
                     Assert.Equal(0, dialogs.Pending);
                 }
                 Assert.Contains("1234_7777_28.05.2026_01_V.trb", Directory.GetFiles(target2).Select(Path.GetFileName));
@@ -285,7 +283,7 @@ namespace RemoteScanning.Tests
 
                 using (var dialogs = new Dialogs(ChooseFolder(target), WaitExport(texts, cancel: true)))
                 {
-                    ClickMenu(main, "mnuExportAll");
+                    Ui.Click(main, "mnuExportAll");
                 }
                 // All would be four files (three of the auditorium, one of the station).
                 Assert.Equal("Экспорт прерван.", texts.Single());

@@ -15,17 +15,10 @@ namespace RemoteScanning.Tests
 {
     public class LibrariesTests
     {
-        static string TempDir()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "rs-tests", Guid.NewGuid().ToString());
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         [Fact]
         public void CsvFile_LoadSaveLoad_KeepsHeaderAndRows()
         {
-            string dir = TempDir();
+            string dir = Ui.TempDir();
             string src = Path.Combine(dir, "in.csv");
             File.WriteAllText(src, "Код;Имя\n\"1\";\"Иванов\"\n\"2\";\"a;b\"\n", Encoding.GetEncoding(1251));
 
@@ -49,7 +42,7 @@ namespace RemoteScanning.Tests
         [Fact]
         public void CsvFile_WithoutHeader_FirstLineIsARow()
         {
-            string dir = TempDir();
+            string dir = Ui.TempDir();
             string src = Path.Combine(dir, "in.csv");
             File.WriteAllText(src, "1,x\n2,y\n", Encoding.GetEncoding(1251));
 
@@ -66,7 +59,7 @@ namespace RemoteScanning.Tests
         [Fact]
         public void CsvFile_MissingFile_Throws()
         {
-            Assert.Throws<FileNotFoundException>(() => new CsvFile().Load(Path.Combine(TempDir(), "none.csv")));
+            Assert.Throws<FileNotFoundException>(() => new CsvFile().Load(Path.Combine(Ui.TempDir(), "none.csv")));
         }
 
         [Fact]
@@ -114,7 +107,7 @@ namespace RemoteScanning.Tests
         [Fact]
         public void Hasher_And_FileChecksum_OfKnownText()
         {
-            string file = Path.Combine(TempDir(), "abc.txt");
+            string file = Path.Combine(Ui.TempDir(), "abc.txt");
             File.WriteAllText(file, "abc");
 
             Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Hasher.GetMd5Hash(file));
@@ -161,7 +154,7 @@ namespace RemoteScanning.Tests
         [Fact]
         public void WorkDirectories_SafeCreateAndDelete()
         {
-            string dir = Path.Combine(TempDir(), "a");
+            string dir = Path.Combine(Ui.TempDir(), "a");
             WorkDirectories.SafeCreateDirectory(dir);
             WorkDirectories.SafeCreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "f.txt"), "x");

@@ -27,7 +27,7 @@ namespace RemoteScanning.Tests
     {
         private const int PageWidth = 1240, PageHeight = 1754, PageDpi = 150;
 
-        private readonly string _dir = NewDir();
+        private readonly string _dir = Ui.TempDir();
         private readonly string _savedTempDirectory = Settings.TempDirectory;
 
         public ReaderTests()
@@ -58,13 +58,6 @@ namespace RemoteScanning.Tests
 
         private static ScanManager Scans(object engine) =>
             engine is CREngine.IEngine cre ? (ScanManager)new CREScanManager(cre.CreateScanManager()) : new FREScanManager(((FREngine.IEngine)engine).CreateScanManager());
-
-        private static string NewDir()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "rs-tests", Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
 
         /// <summary>A white A4 page (150 dpi unless told) with a ruled line and, if given, a CODE_128 barcode.</summary>
         internal static Bitmap Page(string barcode, int dpi = PageDpi)

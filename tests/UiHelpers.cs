@@ -74,6 +74,14 @@ namespace RemoteScanning.Tests
             throw new MissingMethodException(owner.GetType().Name, name);
         }
 
+        /// <summary>
+        /// Clicks the menu item or tool button held in the named field, as the user would.
+        /// </summary>
+        public static void Click(object owner, string name)
+        {
+            Field<ToolStripItem>(owner, name).PerformClick();
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
