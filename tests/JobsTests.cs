@@ -19,7 +19,7 @@ namespace RemoteScanning.Tests
     /// </summary>
     public class JobsTests
     {
-        static TreeList Tree(MainForm main) => Ui.Field<TreeList>(main.ExamTree, "tlMain");
+        static TreeList Tree(MainForm main) => Ui.Field<TreeList>(Ui.Field<ExamTreeControl>(main, "_examTree"), "tlMain");
 
         static string Text(TreeList tree, TreeListNode node) => node.GetDisplayText(tree.Columns[0]);
 
@@ -79,6 +79,8 @@ namespace RemoteScanning.Tests
                 }
                 var station = Station(tree, 4321);
                 Assert.Equal("ППЭ 4321 (Гимназия)", Text(tree, station));
+                var participants = Ui.Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(Ui.Field<ExamTreeControl>(main, "_examTree"), "tlColParticipants");
+                Assert.Equal("0", station.GetDisplayText(participants));
                 Assert.Equal("Гимназия", StationPackage.Load(Path.Combine(examDir, "4321")).StationName);
 
                 Select(tree, station);
@@ -99,19 +101,19 @@ namespace RemoteScanning.Tests
                 Select(tree, Auditorium(tree, planned, 2));
                 using (var dialogs = new Dialogs())
                 {
-                    Ui.Click(main.ExamTree, "mnuDeleteAuditorium");
+                    Ui.Click(Ui.Field<ExamTreeControl>(main, "_examTree"), "mnuDeleteAuditorium");
                     Assert.Equal("Удалить аудиторию?", dialogs.Messages.Single());
                 }
                 var package = StationPackage.Load(Path.Combine(examDir, "1234"));
                 Assert.Equal(new[] { 1 }, package.Auditorums.Select(a => a.Code));
                 Assert.Equal(new[] { 2 }, package.DeletedAuditoriums);
-                main.ExamTree.Show(settings.Exam, settings.Planning);
+                Ui.Field<ExamTreeControl>(main, "_examTree").Show(settings.Exam, settings.Planning);
                 Assert.Single(Station(tree, 1234).Nodes.Cast<TreeListNode>());
 
                 Select(tree, Station(tree, 4321));
                 using (new Dialogs())
                 {
-                    Ui.Click(main.ExamTree, "mnuDeleteStation");
+                    Ui.Click(Ui.Field<ExamTreeControl>(main, "_examTree"), "mnuDeleteStation");
                 }
                 Assert.False(Directory.Exists(Path.Combine(examDir, "4321")));
                 Assert.Single(tree.Nodes.Cast<TreeListNode>());
@@ -128,35 +130,35 @@ namespace RemoteScanning.Tests
                 Select(tree, Auditorium(tree, Station(tree, 1234), 2));
                 using (var dialogs = new Dialogs())
                 {
-                    Ui.Click(main.ExamTree, "mnuShowAuditoriumBlanks");
+                    Ui.Click(Ui.Field<ExamTreeControl>(main, "_examTree"), "mnuShowAuditoriumBlanks");
                     // Without the engine the screen opens on what is saved and says why it cannot scan.
                     Assert.Contains("не найден", dialogs.Messages.Single());
                 }
-                Assert.IsType<AuditoriumBlanksControl>(main.CurrentBlanks);
-                Assert.True(main.CurrentBlanks.Visible);
-                Assert.False(main.ExamTree.Visible);
-                Assert.Equal("№ 2", Ui.Find<Label>(main.CurrentBlanks, "lblAuditorium").Text);
-                Assert.Equal("3", Ui.Find<Label>(main.CurrentBlanks, "lblParticipants").Text);
+                Assert.IsType<AuditoriumBlanksControl>(Ui.Field<BlanksControl>(main, "_currentBlanks"));
+                Assert.True(Ui.Field<BlanksControl>(main, "_currentBlanks").Visible);
+                Assert.False(Ui.Field<ExamTreeControl>(main, "_examTree").Visible);
+                Assert.Equal("№ 2", Ui.Find<Label>(Ui.Field<BlanksControl>(main, "_currentBlanks"), "lblAuditorium").Text);
+                Assert.Equal("3", Ui.Find<Label>(Ui.Field<BlanksControl>(main, "_currentBlanks"), "lblParticipants").Text);
 
                 using (var dialogs = new Dialogs())
                 {
                     Ui.Click(main, "btnClose");
                 }
-                Assert.Null(main.CurrentBlanks);
-                Assert.True(main.ExamTree.Visible);
+                Assert.Null(Ui.Field<BlanksControl>(main, "_currentBlanks"));
+                Assert.True(Ui.Field<ExamTreeControl>(main, "_examTree").Visible);
 
                 Select(tree, Station(tree, 1234));
                 using (new Dialogs())
                 {
-                    Ui.Click(main.ExamTree, "mnuShowVdBlanks");
+                    Ui.Click(Ui.Field<ExamTreeControl>(main, "_examTree"), "mnuShowVdBlanks");
                 }
-                Assert.IsType<VdBlanksControl>(main.CurrentBlanks);
-                Assert.Equal("1234 (Школа № 1)", Ui.Find<Label>(main.CurrentBlanks, "lblStation").Text);
+                Assert.IsType<VdBlanksControl>(Ui.Field<BlanksControl>(main, "_currentBlanks"));
+                Assert.Equal("1234 (Школа № 1)", Ui.Find<Label>(Ui.Field<BlanksControl>(main, "_currentBlanks"), "lblStation").Text);
                 using (new Dialogs())
                 {
                     Ui.Click(main, "btnClose");
                 }
-                Assert.True(main.ExamTree.Visible);
+                Assert.True(Ui.Field<ExamTreeControl>(main, "_examTree").Visible);
             }
         }
 
@@ -224,7 +226,7 @@ namespace RemoteScanning.Tests
             using (var main = Start())
             {
                 var package = SavedPackage(settings);
-                main.ExamTree.Show(settings.Exam, settings.Planning);
+                Ui.Field<ExamTreeControl>(main, "_examTree").Show(settings.Exam, settings.Planning);
                 var tree = Tree(main);
                 string target = Ui.TempDir();
                 var texts = new List<string>();
@@ -232,7 +234,7 @@ namespace RemoteScanning.Tests
                 Select(tree, Auditorium(tree, Station(tree, 1234), 1));
                 using (var dialogs = new Dialogs(ChooseFolder(target), WaitExport(texts)))
                 {
-                    Ui.Click(main.ExamTree, "mnuCreateTrbForAuditorium");
+                    Ui.Click(Ui.Field<ExamTreeControl>(main, "_examTree"), "mnuCreateTrbForAuditorium");
                     Assert.Equal(0, dialogs.Pending);
                 }
                 Assert.Equal("Данные успшено экспортированы.", texts.Single());
@@ -252,7 +254,7 @@ namespace RemoteScanning.Tests
 
                 var saved = StationPackage.Load(package.StationDirectory).Auditorums.Single(a => a.Code == 1);
                 Assert.True(saved.BlanksRExported && saved.BlanksN1Exported && saved.BlanksN2Exported);
-                var exportedColumn = Ui.Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(main.ExamTree, "tlColExported");
+                var exportedColumn = Ui.Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(Ui.Field<ExamTreeControl>(main, "_examTree"), "tlColExported");
                 Assert.Equal("Да", Auditorium(tree, Station(tree, 1234), 1).GetDisplayText(exportedColumn));
                 Assert.Equal("Частично", Station(tree, 1234).GetDisplayText(exportedColumn));
 
@@ -277,7 +279,7 @@ namespace RemoteScanning.Tests
             using (var main = Start())
             {
                 var package = SavedPackage(settings);
-                main.ExamTree.Show(settings.Exam, settings.Planning);
+                Ui.Field<ExamTreeControl>(main, "_examTree").Show(settings.Exam, settings.Planning);
                 string target = Ui.TempDir();
                 var texts = new List<string>();
 

@@ -50,8 +50,8 @@ namespace RemoteScanning {
             if (string.IsNullOrWhiteSpace(stationCodeStr)) {
                 return "Введите код " + AppContext.Settings.StationTextOnLastTestType + ".";
             }
-            if (!int.TryParse(stationCodeStr, out int code) || code <= 0) {
-                return "Код " + AppContext.Settings.StationTextOnLastTestType + " должен быть положительным числом.";
+            if (!int.TryParse(stationCodeStr, out int code)) {
+                return "Код " + AppContext.Settings.StationTextOnLastTestType + " должен быть числом.";
             }
             if (existingStations.Contains(code)) {
                 return "Такой код " + AppContext.Settings.StationTextOnLastTestType + " уже существует.";

@@ -82,8 +82,11 @@ namespace RemoteScanning
                 BlanksActCount.ToString(),
                 BlanksF1204Count.ToString(),
                 BlanksFCount.ToString(),
+                BlanksRCount.ToString(),
                 BlanksN1Count.ToString(),
+                BlanksZCount.ToString(),
                 BlanksN2Count.ToString(),
+                BlanksSobesCount.ToString(),
                 BlanksN2DopCount.ToString(),
                 Participants.ToString()};
         }
