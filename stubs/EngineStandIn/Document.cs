@@ -15,32 +15,20 @@ namespace EngineStandIn
     /// <summary>A document: the pages of the image files added to it.</summary>
     internal sealed class StandInDocument : CRDocument
     {
-        private readonly EngineLog _log;
         private readonly StandInPages _pages = new StandInPages();
         private bool _closed;
 
-        public StandInDocument(EngineLog log)
-        {
-            _log = log;
-        }
-
         /// <summary>
-        /// Opens the image file and adds its pages (each page of a multi-page TIFF), or only those
-        /// listed in PageIndices. The prepare mode is kept as set: the page image is turned into
+        /// Opens the image file and adds its pages (each page of a multi-page TIFF); the project
+        /// passes no page indices. The prepare mode is kept as set: the page image is turned into
         /// black and white whenever it is read, whatever the mode says.
         /// </summary>
         public void AddImageFile(string ImageFileName, PrepareImageMode PrepareMode, IIntsCollection PageIndices)
         {
             CheckOpen();
-            _log.Call("CRDocument.AddImageFile", ImageFileName);
-            List<GrayPage> read = ImageFiles.Read(ImageFileName);
-            IEnumerable<int> indices = PageIndices == null
-                ? Enumerable.Range(0, read.Count)
-                : Enumerable.Range(0, PageIndices.Count).Select(i => PageIndices[i]);
-            foreach (int i in indices)
+            foreach (GrayPage page in ImageFiles.Read(ImageFileName))
             {
-                if (i < 0 || i >= read.Count) throw new ArgumentOutOfRangeException(nameof(PageIndices), i, $"The file has {read.Count} page(s).");
-                _pages.Add(new StandInPage(new StandInImageDocument(read[i], _log), _log));
+                _pages.Add(new StandInPage(new StandInImageDocument(page)));
             }
         }
 
@@ -55,7 +43,6 @@ namespace EngineStandIn
 
         public void Close()
         {
-            _log.Call("CRDocument.Close");
             _pages.Clear();
             _closed = true;
         }
@@ -82,13 +69,11 @@ namespace EngineStandIn
     internal sealed class StandInPage : CRPage
     {
         private readonly StandInImageDocument _imageDocument;
-        private readonly EngineLog _log;
         private StandInLayout _layout = new StandInLayout();
 
-        public StandInPage(StandInImageDocument imageDocument, EngineLog log)
+        public StandInPage(StandInImageDocument imageDocument)
         {
             _imageDocument = imageDocument;
-            _log = log;
         }
 
         public ImageDocument ImageDocument => _imageDocument;
@@ -128,7 +113,6 @@ namespace EngineStandIn
                 .GroupBy(r => r.Text).Select(g => g.First())
                 .OrderBy(r => Top(r)).ThenBy(r => Left(r));
             _layout.ReplaceBarcodes(ordered.Select(r => new StandInBarcodeBlock(r.Text)));
-            _log.Call("CRPage.ExtractBarcodes", string.Join(";", found.Select(r => r.BarcodeFormat + ":" + r.Text)));
         }
 
         private static float Top(Result r) => r.ResultPoints == null || r.ResultPoints.Length == 0 ? 0 : r.ResultPoints.Where(p => p != null).Select(p => p.Y).DefaultIfEmpty(0).Min();

@@ -1,10 +1,9 @@
 // Stand-in for the recognition engine (a COM server that cannot be had here), written from the
 // project's own calls, with only the members the project calls. This file holds the engine
 // objects: CREngineStandIn (the CREngine flavour, and the core the FREngine flavour forwards to)
-// and FREngineStandIn (the FREngine flavour), and the engine's call log.
+// and FREngineStandIn (the FREngine flavour).
 
 using System;
-using System.IO;
 using CREngine;
 
 namespace EngineStandIn
@@ -16,69 +15,53 @@ namespace EngineStandIn
     /// </summary>
     public class CREngineStandIn : IEngine
     {
-        internal readonly EngineLog Log = new EngineLog();
-
         public IScanManager CreateScanManager(bool WriteScanLog = true)
         {
-            Log.Call("CreateScanManager", WriteScanLog);
-            return new StandInScanManager(Log);
+            return new StandInScanManager();
         }
 
         public BarcodeParams CreateBarcodeParams()
         {
-            Log.Call("CreateBarcodeParams");
             return new StandInBarcodeParams();
         }
 
         public ObjectsExtractionParams CreateObjectsExtractionParams()
         {
-            Log.Call("CreateObjectsExtractionParams");
             return new StandInObjectsExtractionParams();
         }
 
         public PrepareImageMode CreatePrepareImageMode()
         {
-            Log.Call("CreatePrepareImageMode");
             return new StandInPrepareImageMode();
         }
 
         public IImageModification CreateImageModification()
         {
-            Log.Call("CreateImageModification");
             return new StandInImageModification();
         }
 
         public CRDocument CreateCRDocument()
         {
-            Log.Call("CreateCRDocument");
-            return new StandInDocument(Log);
+            return new StandInDocument();
         }
 
         public CRDocument CreateCRDocumentFromImage(string ImageFileName, PrepareImageMode PrepareMode)
         {
-            Log.Call("CreateCRDocumentFromImage", ImageFileName);
-            var document = new StandInDocument(Log);
+            var document = new StandInDocument();
             document.AddImageFile(ImageFileName, PrepareMode, null);
             return document;
         }
 
         public IMultipageImageWriter CreateMultipageImageWriter(string FileName, ImageFileFormatEnum FileFormat, object ExtendedParams)
         {
-            Log.Call("CreateMultipageImageWriter", FileName, FileFormat);
-            return new StandInMultipageImageWriter(FileName, FileFormat, Log);
-        }
-
-        public void StartLogging(string LogFileName, bool WriteMethodCalls = true)
-        {
-            Log.Start(LogFileName, WriteMethodCalls);
-        }
-
-        public void StopLogging()
-        {
-            Log.Stop();
+            return new StandInMultipageImageWriter(FileName, FileFormat);
         }
 
         #region Declared by IEngine, not called by the project
+
+        void IEngine.StartLogging(string LogFileName, bool WriteMethodCalls) => throw new NotImplementedException();
+
+        void IEngine.StopLogging() => throw new NotImplementedException();
 
         string IEngine.ApplicationTitle
         {
@@ -105,47 +88,6 @@ namespace EngineStandIn
         public static object Create()
         {
             return FreAdapter.Wrap(new CREngineStandIn());
-        }
-    }
-
-    /// <summary>
-    /// The log that StartLogging asks for: a plain text file, one line per call of the engine's
-    /// objects, while logging is on.
-    /// </summary>
-    internal sealed class EngineLog
-    {
-        private readonly object _lock = new object();
-        private string _path;
-
-        public void Start(string path, bool writeMethodCalls)
-        {
-            if (string.IsNullOrEmpty(path)) throw new ArgumentException("No log file name.");
-            string dir = Path.GetDirectoryName(Path.GetFullPath(path));
-            if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
-            lock (_lock)
-            {
-                File.AppendAllText(path, Line("StartLogging", path, writeMethodCalls));
-                _path = writeMethodCalls ? path : null;
-            }
-        }
-
-        public void Stop()
-        {
-            Call("StopLogging");
-            lock (_lock) _path = null;
-        }
-
-        public void Call(string member, params object[] args)
-        {
-            lock (_lock)
-            {
-                if (_path != null) File.AppendAllText(_path, Line(member, args));
-            }
-        }
-
-        private static string Line(string member, params object[] args)
-        {
-            return $"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff} {member}({string.Join(", ", Array.ConvertAll(args, a => a == null ? "null" : a is string s ? "\"" + s + "\"" : a.ToString()))}){Environment.NewLine}";
         }
     }
 }

@@ -10,23 +10,20 @@ namespace EngineStandIn
 {
     internal sealed class StandInImageDocument : ImageDocument
     {
-        private readonly EngineLog _log;
-
-        public StandInImageDocument(GrayPage page, EngineLog log)
+        public StandInImageDocument(GrayPage page)
         {
             Page = page;
-            _log = log;
         }
 
         /// <summary>The page as it is now; every change replaces it.</summary>
         public GrayPage Page { get; private set; }
 
         /// <summary>The black-and-white image of the page as it is now.</summary>
-        public IImage BlackWhiteImage => new StandInImage(Page, _log);
+        public IImage BlackWhiteImage => new StandInImage(Page);
 
+        /// <summary>Turns the page; the project never asks to mirror or invert it.</summary>
         public void Transform(RotationTypeEnum Rotation, bool Mirror, bool Invert)
         {
-            _log.Call("ImageDocument.Transform", Rotation, Mirror, Invert);
             int quarterTurns;
             switch (Rotation)
             {
@@ -36,7 +33,7 @@ namespace EngineStandIn
                 case RotationTypeEnum.RT_Counterclockwise: quarterTurns = 3; break;
                 default: throw new ArgumentOutOfRangeException(nameof(Rotation), Rotation, "Unknown rotation.");
             }
-            Page = Page.Transform(quarterTurns, Mirror, Invert);
+            Page = Page.Transform(quarterTurns);
         }
 
         /// <summary>Applies the modification's StretchRatio (1 leaves the size as it is).</summary>
@@ -44,14 +41,12 @@ namespace EngineStandIn
         {
             if (Modification == null) throw new ArgumentNullException(nameof(Modification));
             double ratio = Modification.StretchRatio;
-            _log.Call("ImageDocument.Modify", ratio);
             if (ratio != 1) Page = Page.Scale(ratio);
         }
 
         /// <summary>Removes isolated black specks from the whole page (regions are not supported).</summary>
         public void RemoveGarbage(IRegion Region = null, int GarbageSize = -1)
         {
-            _log.Call("ImageDocument.RemoveGarbage", Region, GarbageSize);
             if (Region != null) throw new NotSupportedException("RemoveGarbage works on the whole page only.");
             Page = Page.RemoveSpecks();
         }
@@ -85,12 +80,9 @@ namespace EngineStandIn
     /// <summary>A black-and-white image: the page thresholded at luminance 128.</summary>
     internal sealed class StandInImage : IImage
     {
-        private readonly EngineLog _log;
-
-        public StandInImage(GrayPage page, EngineLog log)
+        public StandInImage(GrayPage page)
         {
             Page = page;
-            _log = log;
         }
 
         public GrayPage Page { get; }
@@ -106,7 +98,6 @@ namespace EngineStandIn
         /// <summary>Writes a one-page 1-bit CCITT Group 4 TIFF, the only format the project asks for.</summary>
         public void WriteToFile(string FileName, ImageFileFormatEnum Format, IImageModification Modification = null, object ExtendedParams = null)
         {
-            _log.Call("Image.WriteToFile", FileName, Format);
             CheckFormat(Format);
             GrayPage page = Page;
             if (Modification != null && Modification.StretchRatio != 1) page = page.Scale(Modification.StretchRatio);
@@ -165,21 +156,18 @@ namespace EngineStandIn
     internal sealed class StandInMultipageImageWriter : IMultipageImageWriter
     {
         private readonly string _fileName;
-        private readonly EngineLog _log;
         private int _pages;
 
-        public StandInMultipageImageWriter(string fileName, ImageFileFormatEnum format, EngineLog log)
+        public StandInMultipageImageWriter(string fileName, ImageFileFormatEnum format)
         {
             if (string.IsNullOrEmpty(fileName)) throw new ArgumentException("No output file name.");
             StandInImage.CheckFormat(format);
             _fileName = fileName;
-            _log = log;
         }
 
         public void AddPage(IImage Image)
         {
             var image = Image as StandInImage ?? throw new ArgumentException("Not an image of this engine.", nameof(Image));
-            _log.Call("MultipageImageWriter.AddPage", _fileName, _pages + 1);
             ImageFiles.WriteGroup4(_fileName, image.Page, append: _pages > 0);
             _pages++;
         }

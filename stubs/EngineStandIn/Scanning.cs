@@ -14,20 +14,12 @@ namespace EngineStandIn
 {
     internal sealed class StandInScanManager : IScanManager
     {
-        private readonly EngineLog _log;
-
-        public StandInScanManager(EngineLog log)
-        {
-            _log = log;
-        }
-
         /// <summary>A new list each time, as the engine enumerates the devices anew.</summary>
         public IScanSources ScanSources
         {
             get
             {
-                _log.Call("ScanManager.ScanSources");
-                return new StandInScanSources(new[] { new StandInScanSource(_log) });
+                return new StandInScanSources(new[] { new StandInScanSource() });
             }
         }
     }
@@ -55,13 +47,7 @@ namespace EngineStandIn
 
         private static readonly string[] ImageExtensions = { ".tif", ".tiff", ".png", ".jpg", ".jpeg", ".bmp" };
 
-        private readonly EngineLog _log;
         private readonly StandInScanSettings _settings = new StandInScanSettings();
-
-        public StandInScanSource(EngineLog log)
-        {
-            _log = log;
-        }
 
         public string Name => SourceName;
 
@@ -96,7 +82,6 @@ namespace EngineStandIn
         /// </summary>
         private void Scan(string folder, Func<string, bool> onImage, Action onComplete, Action<string, string> onError)
         {
-            _log.Call("ScanSource.BeginScan", folder);
             string source = Environment.GetEnvironmentVariable(FolderVariable);
             string[] images = null;
             string error = null;
@@ -118,7 +103,6 @@ namespace EngineStandIn
             }
             if (error != null)
             {
-                _log.Call("ScanSource.OnError", error);
                 onError(SourceName, error);
                 return;
             }
@@ -138,10 +122,8 @@ namespace EngineStandIn
                     onError(SourceName, "Ошибка сканирования: " + ex.Message);
                     return;
                 }
-                _log.Call("ScanSource.OnImageScanned", copy);
                 if (onImage(copy)) break;
             }
-            _log.Call("ScanSource.OnScanComplete");
             onComplete();
         }
 
