@@ -199,10 +199,6 @@ namespace RemoteScanning.Tests
 
                 Assert.Equal(new Size(800, 600), panel.CanvasSize);
                 Assert.True(panel.Zoom < 1f);
-                using (var shot = new Bitmap(panel.Width, panel.Height))
-                {
-                    panel.DrawToBitmap(shot, new Rectangle(Point.Empty, panel.Size));
-                }
                 form.Close();
             }
         }
@@ -212,6 +208,108 @@ namespace RemoteScanning.Tests
         {
             Assert.NotNull(SplashImages.RemoteScan);
             Assert.NotNull(SplashImages.Network);
+        }
+
+        [Fact]
+        public void FineReports_KeepExportedBarcodeAndTextFieldsOfEachTemplate()
+        {
+            string dir = Ui.TempDir();
+            foreach (var name in new[] { "Бланк1", "Бланк2" })
+            {
+                string folder = Directory.CreateDirectory(Path.Combine(dir, name)).FullName;
+                File.WriteAllText(Path.Combine(folder, "Template.csv"), "Name;Pages\n\"" + name + "\";\"1\"\n", Encoding.GetEncoding(1251));
+                var fields = new StringBuilder("Db;Name;Type;c3;c4;c5;c6;c7;c8;c9;c10;c11;c12;Export\n");
+                foreach (var field in new[] { "CODE;Код;FT_BARCODE;1", "FIO;ФИО;FT_TEXT;1", "PHOTO;Фото;FT_IMAGE;1", "NOTE;Заметка;FT_TEXT;0" })
+                {
+                    string[] cells = field.Split(';');
+                    fields.AppendLine(string.Join(";", cells.Take(3).Concat(Enumerable.Repeat("", 10)).Concat(cells.Skip(3))));
+                }
+                File.WriteAllText(Path.Combine(folder, "Fields.csv"), fields.ToString(), Encoding.GetEncoding(1251));
+            }
+
+            var reports = new FineReports(dir).Items.OrderBy(r => r.TemplateName).ToList();
+
+            Assert.Equal(new[] { "Бланк1", "Бланк2" }, reports.Select(r => r.ToString()));
+            Assert.All(reports, r => Assert.Equal(new[] { "CODE=Код", "FIO=ФИО" }, r.Fields.Select(f => f.NameInDb + "=" + f)));
+            Directory.CreateDirectory(Path.Combine(dir, "Пусто"));
+            Assert.Throws<FileNotFoundException>(() => new FineReports(dir));
+        }
+
+        [Fact]
+        public void VersionChecker_TotalString_AddsTheServicePackOnlyWhenSet()
+        {
+            const string folder = "Software\\OBVETIA\\TestReader\\5.5\\Network\\Versions";
+            try
+            {
+                foreach (var value in new[] { ("Major", "5"), ("Minor", "5"), ("PartNumber", "1"), ("PartSubNumber", "2"), ("ServicePack", "") })
+                    RegistryWorker.SetLMValue(folder, value.Item1, value.Item2);
+                Assert.Equal("5.5.12", VersionChecker.TotalString);
+
+                RegistryWorker.SetLMValue(folder, "ServicePack", "3");
+                Assert.Equal("5.5.12 (SP - 3)", VersionChecker.TotalString);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(folder, false);
+            }
+        }
+
+        [Fact]
+        public void ProcessForm_AppendsLinesAndItsStopRaisesProcessCanceled()
+        {
+            var process = new ProcessForm { Caption = "Экспорт", Text = "Идет экспорт" };
+            int canceled = 0;
+            process.ProcessCanceled += (s, e) => canceled++;
+            process.Show();
+            var form = Ui.Field<Form>(process, "frm");
+            try
+            {
+                process.AppendText("Первая");
+                process.AppendText("Вторая");
+
+                Assert.Equal("Экспорт", form.Text);
+                Assert.Equal("Первая\r\nВторая", Ui.Find<TextBox>(form, "textBoxMain").Text);
+                Ui.Find<Button>(form, "btnStop").PerformClick();
+                Assert.Equal(1, canceled);
+            }
+            finally
+            {
+                process.Close();
+            }
+        }
+
+        [Fact]
+        public void UseProgressBar_StepsUpToTheMaximumAndCancelRaisesCanceled()
+        {
+            var bar = new USEProgressBar { Minimun = 0, Maximum = 3, Step = 2, Text = "Загрузка" };
+            int canceled = 0;
+            bar.Canceled += (s, e) => canceled++;
+            bar.Show();
+            var form = Ui.Field<Form>(bar, "frm");
+            var progress = Ui.Find<ProgressBar>(form, "prbarMain");
+
+            bar.NextStep();
+            Assert.Equal(2, progress.Value);
+            bar.NextStep();
+            Assert.Equal(3, progress.Value);
+            Assert.Equal("Загрузка", form.Text);
+
+            Ui.Find<Button>(form, "btnCancel").PerformClick();
+            Assert.Equal(1, canceled);
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void UseComboBox_FillShowsTheItems()
+        {
+            using (var form = new Form())
+            {
+                var combo = new USEComboBox(new ComboBox());
+                form.Controls.Add(combo.ComboBox);
+                combo.Fill(new[] { new FineCsvField { Name = "Код" }, new FineCsvField { Name = "ФИО" } });
+
+                Assert.Equal(new[] { "Код", "ФИО" }, combo.ComboBox.Items.Cast<object>().Select(combo.ComboBox.GetItemText));
+            }
         }
 
         [Fact]

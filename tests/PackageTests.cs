@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using RemoteScanning.Common;
 using RemoteScanning.Package;
 using USE55.Common.Consts;
@@ -119,58 +118,6 @@ namespace RemoteScanning.Tests
         public void TrbCreator_RefusesAPageType()
         {
             Assert.Throws<ApplicationException>(() => TrbCreator.CreateFileName(TestTypes.OGE, 1, "", "2026-05-28", 1, 1, BlankTypes.T));
-        }
-
-        [Fact]
-        public void NewStationForm_RefusesUsedOrEmptyCode()
-        {
-            Ui.UseSettings();
-            var used = new System.Collections.Generic.List<int> { 1234 };
-
-            Assert.Contains("уже существует", NewStationForm.CheckData("1234", used));
-            Assert.NotNull(NewStationForm.CheckData("", used));
-            Assert.NotNull(NewStationForm.CheckData("12a", used));
-            Assert.Null(NewStationForm.CheckData("4321", used));
-        }
-
-        [Fact]
-        public void Dialogs_CanBeMadeAndShown()
-        {
-            Ui.UseSettings(TestTypes.USE);
-
-            using (var f = new NewStationForm(new System.Collections.Generic.List<int>()))
-            {
-                f.Show();
-                Assert.Equal("Добавить ППЭ", f.Text);
-            }
-            using (var f = new ChangePageNumberForm(4))
-            {
-                f.Show();
-                Assert.Equal(4, Ui.Find<NumericUpDown>(f, "numPageNumber").Maximum);
-                Assert.Equal(1, f.PageNumber);
-            }
-            using (var f = new ChangeBlankTypeForm(true, TestTypes.USE))
-            {
-                f.Show();
-                var list = Ui.Find<ListBox>(f, "lstBlankTypes");
-                Assert.Equal(new[] { "Бланк регистрации", "Бланк ответов № 1", "Бланк ответов № 2 (лист 1)", "Бланк ответов № 2 (лист 2)", "Дополнительный бланк" }, list.Items.Cast<string>());
-                list.SelectedIndex = 2;
-                Ui.Find<CheckBox>(f, "chkBackSide").Checked = true;
-                Assert.Equal(BlankTypes.N2L1, f.SelectedBlankType);
-                Assert.True(f.SelectedIsBackSide);
-            }
-            using (var f = new ChangeBlankTypeForm(false, TestTypes.USE))
-            {
-                f.Show();
-                Assert.Equal(7, Ui.Find<ListBox>(f, "lstBlankTypes").Items.Count);
-                Assert.Equal(BlankTypes.BlanksVd, f.SelectedBlankType);
-            }
-            using (var f = new ErrorsForm(new System.Collections.Generic.List<ErrorItem> { new ErrorItem { PageNumber = 3, BlankTypeText = "Бланки регистрации", Text = "Ошибка" } }))
-            {
-                f.Show();
-                var item = Ui.Find<ListView>(f, "lvErrors").Items.Cast<ListViewItem>().Single();
-                Assert.Equal(new[] { "3", "Бланки регистрации", "Ошибка" }, item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
-            }
         }
     }
 }

@@ -59,10 +59,6 @@ namespace RemoteScanning
             btnClose.Click += (s, e) => Run(_currentBlanks.Close);
         }
 
-        public ExamTreeControl ExamTree { get { return _examTree; } }
-
-        public BlanksControl CurrentBlanks { get { return _currentBlanks; } }
-
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
