@@ -19,19 +19,39 @@ namespace USE55.Common.Consts
         // Names the RemoteScanning screens, recognizers and archive writer use for the same
         // test types: each shares the value of the type it stands for.
 
-        /// <summary>Итоговое сочинение (ОРЦОИ)</summary>
-        Soch = SOCH, aSOCH = SOCH, Orc = SOCH, GVE11LOnline = SOCH,
-        /// <summary>ЕГЭ</summary>
-        Ege = USE, EgeCps = USE, AzoExam = USE, AzoExamSafe = USE,
-        /// <summary>ГВЭ-11</summary>
-        Gve11 = GVE11, aGVE11 = GVE11, Gve11Ege = GVE11, Pass2013Duplicate = GVE11,
-        /// <summary>ОГЭ</summary>
-        Oge = OGE, OGEMath = OGE, OgeBrodskiy = OGE, OgeReserve = OGE, Main = OGE,
-        /// <summary>ГВЭ-9</summary>
-        Gve9 = GVE9, aGVE9 = GVE9, Gve = GVE9, Pass2013Main = GVE9,
-        /// <summary>Русский язык, 9 класс</summary>
-        Rya9 = RYA9, aRYA9 = RYA9, Gve9Rya = RYA9,
-        /// <summary>Итоговое собеседование</summary>
-        Sobes = SOBES, aSOB = SOBES, OGEExam = SOBES,
+        // Итоговое сочинение (ОРЦОИ)
+        Soch = SOCH,
+        aSOCH = SOCH,
+        Orc = SOCH,
+        GVE11LOnline = SOCH,
+        // ЕГЭ
+        Ege = USE,
+        EgeCps = USE,
+        AzoExam = USE,
+        AzoExamSafe = USE,
+        // ГВЭ-11
+        Gve11 = GVE11,
+        aGVE11 = GVE11,
+        Gve11Ege = GVE11,
+        Pass2013Duplicate = GVE11,
+        // ОГЭ
+        Oge = OGE,
+        OGEMath = OGE,
+        OgeBrodskiy = OGE,
+        OgeReserve = OGE,
+        Main = OGE,
+        // ГВЭ-9
+        Gve9 = GVE9,
+        aGVE9 = GVE9,
+        Gve = GVE9,
+        Pass2013Main = GVE9,
+        // Русский язык, 9 класс
+        Rya9 = RYA9,
+        aRYA9 = RYA9,
+        Gve9Rya = RYA9,
+        // Итоговое собеседование
+        Sobes = SOBES,
+        aSOB = SOBES,
+        OGEExam = SOBES,
     }
 }
