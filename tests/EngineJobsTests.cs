@@ -62,12 +62,12 @@ namespace RemoteScanning.Tests
 
         BlanksControl OpenAuditorium(int code)
         {
-            var tree = Ui.Field<TreeList>(Ui.Field<ExamTreeControl>(_main, "_examTree"), "tlMain");
+            var tree = JobsTests.Tree(_main);
             var node = tree.Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetDisplayText(tree.Columns[0]) == "Аудитория " + code);
             tree.Selection.Clear();
             tree.Selection.Add(node);
-            Ui.Click(Ui.Field<ExamTreeControl>(_main, "_examTree"), "mnuShowAuditoriumBlanks");
-            return Ui.Field<BlanksControl>(_main, "_currentBlanks");
+            Ui.Click(JobsTests.ExamTree(_main), "mnuShowAuditoriumBlanks");
+            return JobsTests.CurrentBlanks(_main);
         }
 
         static List<TreeListNode> Group(BlanksControl blanks, string field) => Ui.Field<TreeListNode>(blanks, field).Nodes.Cast<TreeListNode>().ToList();
@@ -172,7 +172,7 @@ namespace RemoteScanning.Tests
                 Assert.Equal("Сохранить?", dialogs.Messages[0]);
                 Assert.Contains("Не совпадает количество бланков регистрации и бланков ответов № 2.", dialogs.Messages[1]);
             }
-            Assert.True(Ui.Field<ExamTreeControl>(_main, "_examTree").Visible);
+            Assert.True(JobsTests.ExamTree(_main).Visible);
 
             var package = StationPackage.Load(Path.Combine(_settings.GetExamDirectory(_settings.Exam), "1234"));
             var auditorium = package.Auditorums.Single(a => a.Code == 1);
@@ -218,7 +218,7 @@ namespace RemoteScanning.Tests
                 Ui.Click(_main, "btnSave");
                 Assert.Contains("Не совпадает количество бланков регистрации и бланков ответов № 2.", dialogs.Messages[1]);
             }
-            Assert.Same(blanks, Ui.Field<BlanksControl>(_main, "_currentBlanks"));
+            Assert.Same(blanks, JobsTests.CurrentBlanks(_main));
             var package = StationPackage.Load(Path.Combine(_settings.GetExamDirectory(_settings.Exam), "1234"));
             Assert.Empty(package.Auditorums.Single(a => a.Code == 1).BlanksR.Blanks);
         }
@@ -251,15 +251,15 @@ namespace RemoteScanning.Tests
                 package.BlanksF.Blanks.Add(img);
             }
             package.Save();
-            Ui.Field<ExamTreeControl>(_main, "_examTree").Show(_settings.Exam, _settings.Planning);
-            var tree = Ui.Field<TreeList>(Ui.Field<ExamTreeControl>(_main, "_examTree"), "tlMain");
+            JobsTests.ExamTree(_main).Show(_settings.Exam, _settings.Planning);
+            var tree = JobsTests.Tree(_main);
             tree.Selection.Clear();
             tree.Selection.Add(tree.Nodes[0]);
             string target = Ui.TempDir();
             var texts = new List<string>();
 
             using (new Dialogs(JobsTests.ChooseFolder(target), JobsTests.WaitExport(texts)))
-                Ui.Click(Ui.Field<ExamTreeControl>(_main, "_examTree"), "mnuCreateTrbForStation");
+                Ui.Click(JobsTests.ExamTree(_main), "mnuCreateTrbForStation");
 
             Assert.Equal("Данные успшено экспортированы.", texts.Single());
             using (var tiff = System.Drawing.Image.FromFile(Path.Combine(target, "GVE9_1234_7777_28.05.2026_01_F.tiff")))

@@ -19,7 +19,11 @@ namespace RemoteScanning.Tests
     /// </summary>
     public class JobsTests
     {
-        static TreeList Tree(MainForm main) => Ui.Field<TreeList>(Ui.Field<ExamTreeControl>(main, "_examTree"), "tlMain");
+        internal static ExamTreeControl ExamTree(MainForm main) => Ui.Field<ExamTreeControl>(main, "_examTree");
+
+        internal static BlanksControl CurrentBlanks(MainForm main) => Ui.Field<BlanksControl>(main, "_currentBlanks");
+
+        internal static TreeList Tree(MainForm main) => Ui.Field<TreeList>(ExamTree(main), "tlMain");
 
         static string Text(TreeList tree, TreeListNode node) => node.GetDisplayText(tree.Columns[0]);
 
@@ -79,7 +83,7 @@ namespace RemoteScanning.Tests
                 }
                 var station = Station(tree, 4321);
                 Assert.Equal("ППЭ 4321 (Гимназия)", Text(tree, station));
-                var participants = Ui.Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(Ui.Field<ExamTreeControl>(main, "_examTree"), "tlColParticipants");
+                var participants = Ui.Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(ExamTree(main), "tlColParticipants");
                 Assert.Equal("0", station.GetDisplayText(participants));
                 Assert.Equal("Гимназия", StationPackage.Load(Path.Combine(examDir, "4321")).StationName);
 
@@ -101,19 +105,19 @@ namespace RemoteScanning.Tests
                 Select(tree, Auditorium(tree, planned, 2));
                 using (var dialogs = new Dialogs())
                 {
-                    Ui.Click(Ui.Field<ExamTreeControl>(main, "_examTree"), "mnuDeleteAuditorium");
+                    Ui.Click(ExamTree(main), "mnuDeleteAuditorium");
                     Assert.Equal("Удалить аудиторию?", dialogs.Messages.Single());
                 }
                 var package = StationPackage.Load(Path.Combine(examDir, "1234"));
                 Assert.Equal(new[] { 1 }, package.Auditorums.Select(a => a.Code));
                 Assert.Equal(new[] { 2 }, package.DeletedAuditoriums);
-                Ui.Field<ExamTreeControl>(main, "_examTree").Show(settings.Exam, settings.Planning);
+                ExamTree(main).Show(settings.Exam, settings.Planning);
                 Assert.Single(Station(tree, 1234).Nodes.Cast<TreeListNode>());
 
                 Select(tree, Station(tree, 4321));
                 using (new Dialogs())
                 {
-                    Ui.Click(Ui.Field<ExamTreeControl>(main, "_examTree"), "mnuDeleteStation");
+                    Ui.Click(ExamTree(main), "mnuDeleteStation");
                 }
                 Assert.False(Directory.Exists(Path.Combine(examDir, "4321")));
                 Assert.Single(tree.Nodes.Cast<TreeListNode>());
@@ -130,35 +134,35 @@ namespace RemoteScanning.Tests
                 Select(tree, Auditorium(tree, Station(tree, 1234), 2));
                 using (var dialogs = new Dialogs())
                 {
-                    Ui.Click(Ui.Field<ExamTreeControl>(main, "_examTree"), "mnuShowAuditoriumBlanks");
+                    Ui.Click(ExamTree(main), "mnuShowAuditoriumBlanks");
                     // Without the engine the screen opens on what is saved and says why it cannot scan.
                     Assert.Contains("не найден", dialogs.Messages.Single());
                 }
-                Assert.IsType<AuditoriumBlanksControl>(Ui.Field<BlanksControl>(main, "_currentBlanks"));
-                Assert.True(Ui.Field<BlanksControl>(main, "_currentBlanks").Visible);
-                Assert.False(Ui.Field<ExamTreeControl>(main, "_examTree").Visible);
-                Assert.Equal("№ 2", Ui.Find<Label>(Ui.Field<BlanksControl>(main, "_currentBlanks"), "lblAuditorium").Text);
-                Assert.Equal("3", Ui.Find<Label>(Ui.Field<BlanksControl>(main, "_currentBlanks"), "lblParticipants").Text);
+                Assert.IsType<AuditoriumBlanksControl>(CurrentBlanks(main));
+                Assert.True(CurrentBlanks(main).Visible);
+                Assert.False(ExamTree(main).Visible);
+                Assert.Equal("№ 2", Ui.Find<Label>(CurrentBlanks(main), "lblAuditorium").Text);
+                Assert.Equal("3", Ui.Find<Label>(CurrentBlanks(main), "lblParticipants").Text);
 
                 using (var dialogs = new Dialogs())
                 {
                     Ui.Click(main, "btnClose");
                 }
-                Assert.Null(Ui.Field<BlanksControl>(main, "_currentBlanks"));
-                Assert.True(Ui.Field<ExamTreeControl>(main, "_examTree").Visible);
+                Assert.Null(CurrentBlanks(main));
+                Assert.True(ExamTree(main).Visible);
 
                 Select(tree, Station(tree, 1234));
                 using (new Dialogs())
                 {
-                    Ui.Click(Ui.Field<ExamTreeControl>(main, "_examTree"), "mnuShowVdBlanks");
+                    Ui.Click(ExamTree(main), "mnuShowVdBlanks");
                 }
-                Assert.IsType<VdBlanksControl>(Ui.Field<BlanksControl>(main, "_currentBlanks"));
-                Assert.Equal("1234 (Школа № 1)", Ui.Find<Label>(Ui.Field<BlanksControl>(main, "_currentBlanks"), "lblStation").Text);
+                Assert.IsType<VdBlanksControl>(CurrentBlanks(main));
+                Assert.Equal("1234 (Школа № 1)", Ui.Find<Label>(CurrentBlanks(main), "lblStation").Text);
                 using (new Dialogs())
                 {
                     Ui.Click(main, "btnClose");
                 }
-                Assert.True(Ui.Field<ExamTreeControl>(main, "_examTree").Visible);
+                Assert.True(ExamTree(main).Visible);
             }
         }
 
@@ -226,7 +230,7 @@ namespace RemoteScanning.Tests
             using (var main = Start())
             {
                 var package = SavedPackage(settings);
-                Ui.Field<ExamTreeControl>(main, "_examTree").Show(settings.Exam, settings.Planning);
+                ExamTree(main).Show(settings.Exam, settings.Planning);
                 var tree = Tree(main);
                 string target = Ui.TempDir();
                 var texts = new List<string>();
@@ -234,7 +238,7 @@ namespace RemoteScanning.Tests
                 Select(tree, Auditorium(tree, Station(tree, 1234), 1));
                 using (var dialogs = new Dialogs(ChooseFolder(target), WaitExport(texts)))
                 {
-                    Ui.Click(Ui.Field<ExamTreeControl>(main, "_examTree"), "mnuCreateTrbForAuditorium");
+                    Ui.Click(ExamTree(main), "mnuCreateTrbForAuditorium");
                     Assert.Equal(0, dialogs.Pending);
                 }
                 Assert.Equal("Данные успшено экспортированы.", texts.Single());
@@ -254,7 +258,7 @@ namespace RemoteScanning.Tests
 
                 var saved = StationPackage.Load(package.StationDirectory).Auditorums.Single(a => a.Code == 1);
                 Assert.True(saved.BlanksRExported && saved.BlanksN1Exported && saved.BlanksN2Exported);
-                var exportedColumn = Ui.Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(Ui.Field<ExamTreeControl>(main, "_examTree"), "tlColExported");
+                var exportedColumn = Ui.Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(ExamTree(main), "tlColExported");
                 Assert.Equal("Да", Auditorium(tree, Station(tree, 1234), 1).GetDisplayText(exportedColumn));
                 Assert.Equal("Частично", Station(tree, 1234).GetDisplayText(exportedColumn));
 
@@ -279,7 +283,7 @@ namespace RemoteScanning.Tests
             using (var main = Start())
             {
                 var package = SavedPackage(settings);
-                Ui.Field<ExamTreeControl>(main, "_examTree").Show(settings.Exam, settings.Planning);
+                ExamTree(main).Show(settings.Exam, settings.Planning);
                 string target = Ui.TempDir();
                 var texts = new List<string>();
 

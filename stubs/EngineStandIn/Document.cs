@@ -111,13 +111,12 @@ namespace EngineStandIn
             var ordered = found
                 .Where(r => !string.IsNullOrEmpty(r.Text))
                 .GroupBy(r => r.Text).Select(g => g.First())
-                .OrderBy(r => Top(r)).ThenBy(r => Left(r));
+                .OrderBy(r => Corner(r, p => p.Y)).ThenBy(r => Corner(r, p => p.X));
             _layout.ReplaceBarcodes(ordered.Select(r => new StandInBarcodeBlock(r.Text)));
         }
 
-        private static float Top(Result r) => r.ResultPoints == null || r.ResultPoints.Length == 0 ? 0 : r.ResultPoints.Where(p => p != null).Select(p => p.Y).DefaultIfEmpty(0).Min();
-
-        private static float Left(Result r) => r.ResultPoints == null || r.ResultPoints.Length == 0 ? 0 : r.ResultPoints.Where(p => p != null).Select(p => p.X).DefaultIfEmpty(0).Min();
+        /// <summary>The smallest coordinate of the barcode's points on one axis (0 without points).</summary>
+        private static float Corner(Result r, Func<ResultPoint, float> axis) => (r.ResultPoints ?? new ResultPoint[0]).Where(p => p != null).Select(axis).DefaultIfEmpty(0).Min();
     }
 
     internal sealed class StandInLayout : ILayout

@@ -7,19 +7,11 @@ namespace USE55.Common.MsgBoxes
     /// </summary>
     public static class MsgBoxExcl
     {
-        private static MessageBoxButtons buttons = MessageBoxButtons.OK;
-        private static string message;
-        private static string caption = "OBVETIA TestReader";
+        private const string caption = "OBVETIA TestReader";
 
         public static void Show(string msg)
         {
-            message = msg;
-            Show();
-        }
-
-        private static void Show()
-        {
-            System.Windows.Forms.MessageBox.Show(message, caption, buttons, MessageBoxIcon.Exclamation);
+            MessageBox.Show(msg, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
     }
 }
