@@ -57,9 +57,18 @@ namespace RemoteScanning.Tests
         }
 
         [Fact]
-        public void CsvFile_MissingFile_Throws()
+        public void CsvFile_MissingOrLockedFile_Throws()
         {
             Assert.Throws<FileNotFoundException>(() => new CsvFile().Load(Path.Combine(Ui.TempDir(), "none.csv")));
+
+            // A file another program holds open is reported with the reason it cannot be read.
+            string locked = Path.Combine(Ui.TempDir(), "locked.csv");
+            File.WriteAllText(locked, "1;2\n");
+            using (new FileStream(locked, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                var error = Assert.Throws<System.Reflection.TargetInvocationException>(() => new CsvFile().Load(locked));
+                Assert.IsAssignableFrom<IOException>(error.InnerException);
+            }
         }
 
         [Fact]
@@ -113,6 +122,15 @@ namespace RemoteScanning.Tests
             Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Hasher.GetMd5Hash(file));
             Assert.Equal(16, Hasher.GetMd5HashBytes(file).Length);
             Assert.Equal("A9993E364706816ABA3E25717850C26C9CD0D89D", FileChecksum.Compute(file));
+
+            // Checksums computed at the same time on several threads are each right.
+            string big = Path.Combine(Ui.TempDir(), "big.bin");
+            File.WriteAllBytes(big, Enumerable.Range(0, 1 << 20).Select(i => (byte)i).ToArray());
+            string expected = FileChecksum.Compute(big);
+            var results = new System.Collections.Concurrent.ConcurrentBag<string>();
+            System.Threading.Tasks.Parallel.For(0, 40, i => results.Add(FileChecksum.Compute(i % 2 == 0 ? big : file)));
+            Assert.Equal(20, results.Count(r => r == expected));
+            Assert.Equal(20, results.Count(r => r == "A9993E364706816ABA3E25717850C26C9CD0D89D"));
         }
 
         [Fact]
@@ -199,6 +217,17 @@ namespace RemoteScanning.Tests
 
                 Assert.Equal(new Size(800, 600), panel.CanvasSize);
                 Assert.True(panel.Zoom < 1f);
+
+                // Scrolling in code repaints the panel, as scrolling with the bar does.
+                panel.Zoom = 2f;
+                Ui.Pump();
+                int invalidated = 0;
+                panel.Invalidated += (s, e) => invalidated++;
+                panel.HScrollPosition = 100;
+                Assert.Equal(100, panel.HScrollPosition);
+                Assert.Equal(1, invalidated);
+                panel.VScrollPosition = 100;
+                Assert.Equal(2, invalidated);
                 form.Close();
             }
         }
@@ -297,6 +326,16 @@ namespace RemoteScanning.Tests
             Ui.Find<Button>(form, "btnCancel").PerformClick();
             Assert.Equal(1, canceled);
             Assert.True(form.IsDisposed);
+
+            // With times shown, the clock starts at the first step and stops when the bar closes.
+            var timed = new USEProgressBar { Minimun = 0, Maximum = 2, Step = 1, CalculateTimes = true };
+            timed.Show();
+            var clock = Ui.Field<Timer>(Ui.Field<Form>(timed, "frm"), "tmr");
+            timed.NextStep();
+            Assert.True(clock.Enabled);
+            timed.NextStep();
+            timed.Close();
+            Assert.False(clock.Enabled);
         }
 
         [Fact]
@@ -335,6 +374,9 @@ namespace RemoteScanning.Tests
             using (var erbd = DbMan.Erbd())
             {
                 Assert.NotNull(erbd.Stations);
+                // A school row names each column once when it is written.
+                var written = erbd.MappingSchema.GetEntityDescriptor(typeof(USE55.Db.Erbd.ErbdSchool)).Columns.Where(c => !c.SkipOnInsert).Select(c => c.ColumnName.ToUpperInvariant());
+                Assert.Equal(written.Distinct().Count(), written.Count());
             }
 
             // The project is set before its database is read, which needs the server.

@@ -22,6 +22,7 @@ namespace RemoteScanning.Tests
             auditorium.BlanksRExported = true;
             package.BlanksF.Blanks.Add(new ScannedImage { BlankType = BlankTypes.Undefined });
             package.BlanksFExported = true;
+            package.BlanksVdK.Blanks.Add(new ScannedImage { BlankType = BlankTypes.BlanksVdK });
             package.DeletedAuditoriums.Add(7);
             package.Save();
 
@@ -50,6 +51,7 @@ namespace RemoteScanning.Tests
             Assert.Equal(Path.Combine(dir, "5", image.Guid + "_p"), img.CurrentPreviewFilePath);
             Assert.Equal(BlankTypes.N2L1, aud.BlanksN2.Blanks.Single().BlankType);
             Assert.Equal(Path.Combine(dir, "ved", loaded.BlanksF.Blanks[0].Guid + "_p"), loaded.BlanksF.Blanks[0].CurrentPreviewFilePath);
+            Assert.Equal(Path.Combine(dir, "ved", loaded.BlanksVdK.Blanks[0].Guid + "_p"), loaded.BlanksVdK.Blanks[0].CurrentPreviewFilePath);
 
             Assert.Null(StationPackage.Load(Ui.TempDir()));
         }

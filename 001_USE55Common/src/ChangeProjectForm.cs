@@ -35,9 +35,8 @@ where s.IsActive = 1")
 
             while (reader.Read())
             {
-                // Leaves out the current project. Only the current name is lowercased, so a stored
-                // name with capital letters never matches and stays in the list.
-                if (trProject.ConnectionString.ProjectName.ToLower() != reader["ProjectName"].ToString())
+                // Leaves out the current project, whatever the case of either name.
+                if (trProject.ConnectionString.ProjectName.ToLower() != reader["ProjectName"].ToString().ToLower())
                 {
                     cmbProjects.Items.Add(reader["ProjectName"].ToString());
                 }

@@ -126,8 +126,9 @@ namespace USE55.Common
             catch (Exception e)
             {
                 // Wraps every read failure in TargetInvocationException, so callers see the
-                // original error as InnerException.
-                this.reader.Close();
+                // original error as InnerException. The reader is null when the file could not be
+                // opened.
+                this.reader?.Close();
                 throw new TargetInvocationException(e);
             }
         }

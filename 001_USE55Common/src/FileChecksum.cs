@@ -10,13 +10,14 @@ namespace USE55.Common
     public static class FileChecksum
     {
         /// <summary>
-        /// One shared SHA1 instance is used for every call.
+        /// One shared SHA1 instance is used for every call, one call at a time.
         /// </summary>
         private static readonly SHA1 SHA1 = SHA1.Create();
 
         public static string Compute(string file)
         {
             using (FileStream stream = File.OpenRead(file))
+            lock (SHA1)
             {
                 return GetHexString(SHA1.ComputeHash(stream));
             }

@@ -90,8 +90,9 @@ namespace USE55.Common
                 frm.Icon = icon;
             }
 
-            // Each Show or ShowDialog subscribes again, so showing the same instance twice raises
-            // ProcessCanceled twice per click.
+            // Each Show or ShowDialog subscribes again, after dropping the earlier subscription, so
+            // one click raises ProcessCanceled once.
+            frm.ProcessCanceled -= new CancelProcessHandler(frm_ProcessCanceled);
             frm.ProcessCanceled += new CancelProcessHandler(frm_ProcessCanceled);
         }
         private void frm_ProcessCanceled(object sender, EventArgs e)

@@ -73,10 +73,11 @@ namespace USE55.Common
                     rk.SetValue(keyName, String.Empty);
                 }
 
+                rk.Close();
                 return string.Empty;
             }
 
-
+            rk.Close();
             return val.ToString();
         }
         /// <summary>
@@ -128,6 +129,7 @@ namespace USE55.Common
 
 
             rk.SetValue(keyName, value);
+            rk.Close();
         }
 
         /// <summary>

@@ -113,6 +113,7 @@ namespace USE55.Controls
                 if (value < hScrollBar.Minimum) hScrollBar.Value = hScrollBar.Minimum;
                 else if (value > hScrollBar.Maximum - hScrollBar.LargeChange) hScrollBar.Value = hScrollBar.Maximum - hScrollBar.LargeChange;
                 else hScrollBar.Value = value;
+                Invalidate();
             }
         }
 
@@ -125,7 +126,7 @@ namespace USE55.Controls
                 if (value < vScrollBar.Minimum) vScrollBar.Value = vScrollBar.Minimum;
                 else if (value > vScrollBar.Maximum - vScrollBar.LargeChange) vScrollBar.Value = vScrollBar.Maximum - vScrollBar.LargeChange;
                 else vScrollBar.Value = value;
-
+                Invalidate();
             }
         }
 
@@ -188,6 +189,7 @@ namespace USE55.Controls
             g.InterpolationMode = this.InterpolationMode;
             g.Transform = matrix;
             g.DrawImage(image, destRect, srcRect, GraphicsUnit.Pixel);
+            matrix.Dispose();
 
         }
 

@@ -67,13 +67,13 @@ namespace USE55.Controls
             int passedSecones = ((ts.Hours * 60) + ts.Minutes) * 60 + ts.Seconds;
 
             // No estimate until the first step, which also avoids dividing by zero.
-            if (this.prbarMain.Value > 0)
+            if (this.prbarMain.Value > this.prbarMain.Minimum)
             {
-                // Remaining time assumes a constant rate. Example: Maximum 100, Value 25, 60 s
-                // elapsed gives 100*60/25 - 60 = 180 s, shown as "03:00".
-                int remainSeconds = this.prbarMain.Maximum * passedSecones / this.prbarMain.Value - passedSecones;
-                int minutes = remainSeconds / 60;
-                int seconds = remainSeconds - minutes * 60;
+                // Remaining time assumes a constant rate. Example: Minimum 0, Maximum 100, Value 25,
+                // 60 s elapsed gives 100*60/25 - 60 = 180 s, shown as "03:00".
+                long remainSeconds = (long)(this.prbarMain.Maximum - this.prbarMain.Minimum) * passedSecones / (this.prbarMain.Value - this.prbarMain.Minimum) - passedSecones;
+                long minutes = remainSeconds / 60;
+                long seconds = remainSeconds - minutes * 60;
                 this.lblTimeLeft.Text = minutes.ToString("0#") + ":" + seconds.ToString("0#");
             }
         }
@@ -105,7 +105,7 @@ namespace USE55.Controls
         public void NextStep()
         {
             // Timing starts at the first step, not when the form is shown.
-            if (this.prbarMain.Value == 0 && this.calculateTimes)
+            if (this.prbarMain.Value == this.prbarMain.Minimum && this.calculateTimes)
             {
                 this.tmr.Enabled = true;
                 this.beginTime = DateTime.Now;
@@ -140,6 +140,9 @@ namespace USE55.Controls
         {
             if (disposing && components != null)
                 components.Dispose();
+            // The clock stops with the window, however it was closed.
+            if (disposing && this.tmr != null)
+                this.tmr.Dispose();
             base.Dispose(disposing);
         }
 

@@ -81,6 +81,7 @@ namespace RemoteScanning.Package
             package.SetVdCurrentPreviewImagePath(package.BlanksVd);
 
             package.SetVdCurrentPreviewImagePath(package.BlanksVdA);
+            package.SetVdCurrentPreviewImagePath(package.BlanksVdK);
             package.SetVdCurrentPreviewImagePath(package.BlanksF1204);
             package.SetVdCurrentPreviewImagePath(package.BlanksAct);
             package.SetVdCurrentPreviewImagePath(package.BlanksF);

@@ -116,12 +116,12 @@ namespace USE55.Db.Erbd
 
         /// <summary>
         /// This property and IsTOM below both map to the column IsTOM; property names differ only
-        /// in case.
+        /// in case. Both are read, and only this one is written.
         /// </summary>
         [Column("IsTOM")]
         public bool IsTom { get; set; }
 
-        [Column]
+        [Column(SkipOnInsert = true, SkipOnUpdate = true)]
         public bool IsTOM { get; set; }
 
         [Column]

@@ -15,11 +15,13 @@ namespace USE55.Common.Visualisation.Renderer
         {
             base.OnRenderToolStripBackground(e);
             // Fills over the base background and draws a one-pixel border line along the bottom
-            // edge; brushes and pens are created on every paint.
+            // edge; brushes and pens are created on every paint and disposed after it.
             SolidBrush brushBackground = new SolidBrush(Color.FromArgb(255, 239, 238, 227));
             e.Graphics.FillRectangle(brushBackground, e.AffectedBounds);
-            Pen pBorder = new Pen(new SolidBrush(Color.FromArgb(255, 197, 194, 200)));
+            Pen pBorder = new Pen(Color.FromArgb(255, 197, 194, 200));
             e.Graphics.DrawLine(pBorder, new Point(e.AffectedBounds.Left, e.AffectedBounds.Bottom - 1), new Point(e.AffectedBounds.Right, e.AffectedBounds.Bottom - 1));
+            brushBackground.Dispose();
+            pBorder.Dispose();
         }
 
         protected override void OnRenderImageMargin(ToolStripRenderEventArgs e)
@@ -41,6 +43,10 @@ namespace USE55.Common.Visualisation.Renderer
             e.Graphics.FillRectangle(brushWhite, e.AffectedBounds);
             e.Graphics.FillRectangle(brushMarginLine, rectImageMarginLine);
             e.Graphics.FillRectangle(brushImageMarginWhite, rectImageMarginWhite);
+            brushBackground.Dispose();
+            brushWhite.Dispose();
+            brushMarginLine.Dispose();
+            brushImageMarginWhite.Dispose();
         }
 
         protected override void OnRenderSeparator(ToolStripSeparatorRenderEventArgs e)
@@ -54,6 +60,8 @@ namespace USE55.Common.Visualisation.Renderer
             Rectangle rectMarginWhite = new Rectangle(32, 4, e.Item.Width - 32, 1);
             e.Graphics.FillRectangle(brushMarginLine, rectMarginLine);
             e.Graphics.FillRectangle(brushImageMarginWhite, rectMarginWhite);
+            brushMarginLine.Dispose();
+            brushImageMarginWhite.Dispose();
         }
     }
 }
