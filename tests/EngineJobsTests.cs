@@ -224,6 +224,60 @@ namespace RemoteScanning.Tests
         }
 
         [Fact]
+        public void Sobes_PageRetypedAsTheInterviewBlankIsSavedInItsGroup()
+        {
+            _settings.Exam.TestType = TestTypes.SOBES;
+            JobsTests.ExamTree(_main).Show(_settings.Exam, _settings.Planning);
+            var blanks = OpenAuditorium(1);
+            Scan(Pages((string)null));
+            var page = Image(Group(blanks, "_undefNode").Single());
+
+            Select(blanks, Group(blanks, "_undefNode")[0]);
+            using (new Dialogs(Dialogs.Answer<ChangeBlankTypeForm>(f => { })))
+                Ui.Click(blanks, "mnuChangeBlankType");
+            Assert.Equal(BlankTypes.SS, Image(Group(blanks, "_bsobesNode").Single()).BlankType);
+
+            using (new Dialogs())
+                Ui.Click(_main, "btnSave");
+            var package = StationPackage.Load(Path.Combine(_settings.GetExamDirectory(_settings.Exam), "1234"));
+            Assert.Equal(new[] { page.Guid }, package.Auditorums.Single(a => a.Code == 1).BlanksSobes.Blanks.Select(b => b.Guid));
+        }
+
+        [Fact]
+        public void Statements_BackSideIsKept_AndAFailedSaveLeavesTheScreenOpen()
+        {
+            var tree = JobsTests.Tree(_main);
+            tree.Selection.Clear();
+            tree.Selection.Add(tree.Nodes[0]);
+            Ui.Click(JobsTests.ExamTree(_main), "mnuShowVdBlanks");
+            var blanks = JobsTests.CurrentBlanks(_main);
+            Scan(Pages(null, null));
+            var pages = Group(blanks, "_undefNode").Select(Image).ToList();
+
+            // The second page is the back side of a statement 13-02.
+            Select(blanks, Group(blanks, "_undefNode")[1]);
+            using (new Dialogs(Dialogs.Answer<ChangeBlankTypeForm>(f => Ui.Find<CheckBox>(f, "chkBackSide").Checked = true)))
+                Ui.Click(blanks, "mnuChangeBlankType");
+
+            // A page file that cannot be copied: the error is shown and nothing counts as saved.
+            File.Move(pages[0].TempFilePath, pages[0].TempFilePath + ".away");
+            using (var dialogs = new Dialogs())
+            {
+                Ui.Click(_main, "btnSave");
+                Assert.Equal(2, dialogs.Messages.Count);
+            }
+            Assert.Same(blanks, JobsTests.CurrentBlanks(_main));
+
+            File.Move(pages[0].TempFilePath + ".away", pages[0].TempFilePath);
+            using (new Dialogs())
+                Ui.Click(_main, "btnSave");
+            Assert.True(JobsTests.ExamTree(_main).Visible);
+            var package = StationPackage.Load(Path.Combine(_settings.GetExamDirectory(_settings.Exam), "1234"));
+            Assert.Equal(pages.Select(p => p.Guid), package.BlanksF.Blanks.Select(b => b.Guid));
+            Assert.All(package.BlanksF.Blanks, b => Assert.True(File.Exists(package.GetVdImagePath(b))));
+        }
+
+        [Fact]
         public void ScanError_IsShownAndTheScreenStaysUsable()
         {
             var blanks = OpenAuditorium(1);

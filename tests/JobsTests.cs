@@ -89,11 +89,14 @@ namespace RemoteScanning.Tests
 
                 Select(tree, station);
                 using (var dialogs = new Dialogs(
-                    Dialogs.Click<AuditoriumNumberForm>(f => { Ui.Find<TextBox>(f, "txtAuditoriumCode").Text = "12345"; Ui.Find<TextBox>(f, "txtParticipants").Text = "10"; }, "btnOk"),
+                    Dialogs.Click<AuditoriumNumberForm>(f => { Ui.Find<ComboBox>(f, "cmbStations").SelectedIndex = -1; Ui.Find<TextBox>(f, "txtAuditoriumCode").Text = "7"; Ui.Find<TextBox>(f, "txtParticipants").Text = "10"; }, "btnOk"),
+                    Dialogs.Click<AuditoriumNumberForm>(f => { Ui.Find<ComboBox>(f, "cmbStations").SelectedItem = 4321; Ui.Find<TextBox>(f, "txtAuditoriumCode").Text = "12345"; }, "btnOk"),
                     Dialogs.Click<AuditoriumNumberForm>(f => Ui.Find<TextBox>(f, "txtAuditoriumCode").Text = "7", "btnOk")))
                 {
                     Ui.Click(main, "btnMainAddAuditorium");
-                    Assert.Contains("не более 4 символов", dialogs.Messages.Single());
+                    Assert.Equal(2, dialogs.Messages.Count);
+                    Assert.Equal("Выберите ППЭ.", dialogs.Messages[0]);
+                    Assert.Contains("не более 4 символов", dialogs.Messages[1]);
                 }
                 Assert.Equal("Аудитория 7", Text(tree, station.Nodes.Cast<TreeListNode>().Single()));
                 var added = StationPackage.Load(Path.Combine(examDir, "4321")).Auditorums.Single();
@@ -127,9 +130,14 @@ namespace RemoteScanning.Tests
         [Fact]
         public void Job3_OpenTheBlanksScreensAndCloseThemBackToTheTree()
         {
-            Ui.UseSettings();
+            var settings = Ui.UseSettings();
             using (var main = Start())
             {
+                // A saved list that starts with a back side: the page shows among the unrecognised ones.
+                var package = StationPackage.Load(Path.Combine(settings.GetExamDirectory(settings.Exam), "1234"));
+                package.Auditorums.Single(a => a.Code == 2).BlanksR.Blanks.Add(new ScannedImage { BlankType = BlankTypes.T });
+                package.Save();
+                ExamTree(main).Show(settings.Exam, settings.Planning);
                 var tree = Tree(main);
                 Select(tree, Auditorium(tree, Station(tree, 1234), 2));
                 using (var dialogs = new Dialogs())
@@ -143,6 +151,7 @@ namespace RemoteScanning.Tests
                 Assert.False(ExamTree(main).Visible);
                 Assert.Equal("№ 2", Ui.Find<Label>(CurrentBlanks(main), "lblAuditorium").Text);
                 Assert.Equal("3", Ui.Find<Label>(CurrentBlanks(main), "lblParticipants").Text);
+                Assert.Equal(1, Ui.Field<TreeListNode>(CurrentBlanks(main), "_undefNode").Nodes.Count);
 
                 using (var dialogs = new Dialogs())
                 {
@@ -163,6 +172,14 @@ namespace RemoteScanning.Tests
                     Ui.Click(main, "btnClose");
                 }
                 Assert.True(ExamTree(main).Visible);
+
+                // The station choice refuses OK until a station is chosen.
+                using (var dialogs = new Dialogs(Dialogs.Click<SelectStationAuditoriumForm>(f => { }, "btnOk"), Dialogs.Click<SelectStationAuditoriumForm>(f => { }, "btnCancel")))
+                using (var select = new SelectStationAuditoriumForm(false, new List<StationPackage> { package }, 0, -1))
+                {
+                    Assert.Equal(DialogResult.Cancel, select.ShowDialog());
+                    Assert.Equal("Выберите ППЭ", dialogs.Messages.Single());
+                }
             }
         }
 
@@ -273,6 +290,17 @@ namespace RemoteScanning.Tests
                 Assert.Contains("1234_7777_28.05.2026_01_V.trb", Directory.GetFiles(target2).Select(Path.GetFileName));
                 Assert.Equal(4, Directory.GetFiles(target2).Length);
                 Assert.True(StationPackage.Load(package.StationDirectory).BlanksVdExported);
+
+                // An auditorium first, then a station: the auditorium is exported and the station is named as no auditorium.
+                string target3 = Ui.TempDir();
+                Select(tree, Auditorium(tree, Station(tree, 1234), 1));
+                tree.Selection.Add(Station(tree, 1234));
+                using (var dialogs = new Dialogs(ChooseFolder(target3), WaitExport(texts)))
+                {
+                    Ui.Click(main, "mnuExportSelected");
+                    Assert.Equal(new[] { "Выбрана не аудитория." }, dialogs.Messages);
+                }
+                Assert.Equal(3, Directory.GetFiles(target3).Length);
             }
         }
 

@@ -13,7 +13,8 @@ namespace CREngine
 	// names the coclass class where the listing has one. Every type whose Guid does not appear in
 	// the listing is a plain interface without ComImport: it compiles, but the runtime cannot cast
 	// an engine object to it until the real IID is filled in. No DispIds are given for the same
-	// reason. Enum members are only the names that are used; their values are not known here.
+	// reason. Enum members are only the names that are used; their values are not known here,
+	// except ScanColorModeEnum, a set of flags valued as in the FREngine flavour.
 
 	#region Coclass interfaces whose default interface (and so IID) is in the listing
 
@@ -525,8 +526,8 @@ namespace CREngine
 
 	public enum ScanColorModeEnum
 	{
-		SCM_BlackAndWhite,
-		SCM_Grayscale
+		SCM_BlackAndWhite = 1,
+		SCM_Grayscale = 2
 	}
 
 	public enum ScanSourceUITypeEnum

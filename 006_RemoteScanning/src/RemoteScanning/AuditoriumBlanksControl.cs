@@ -137,6 +137,9 @@ namespace RemoteScanning
 
         protected override void ShowPackage()
         {
+            // Cleared first: unrecognised pages are filled in through AddLastScannedImages as
+            // they are placed.
+            _undefNode.Nodes.Clear();
             _bsochNode.Nodes.Clear();
             // Reset before each list so an unrecognised first page is not attached to the last
             // page of the previous list.
@@ -159,9 +162,6 @@ namespace RemoteScanning
             lastScannedImage = null;
             AddLastScannedImages(auditorium.BlanksN2.Blanks);
 
-            // Only cleared here, not refilled: unrecognised pages are filled in through
-            // AddLastScannedImages as they are placed.
-            _undefNode.Nodes.Clear();
             // Visibility depends on test type and subject flags. Test types not listed keep the
             // visibility they already had.
             if (AppContext.Settings.LastTestType == TestTypes.AzoExam || AppContext.Settings.LastTestType == TestTypes.AzoExamSafe)
@@ -348,7 +348,7 @@ namespace RemoteScanning
                         }
                     }
                 }
-                else if (AppContext.Settings.LastSubjectIsComputer)
+                else if (AppContext.Settings.LastSubjectIsComputer && !AppContext.Settings.LastSubjectIsComputerByFtc)
                 {
                     if (auditorium.Participants != cntR)
                     {
@@ -469,17 +469,18 @@ namespace RemoteScanning
                 }
             }
             // Reached on every path where the operator did not decline a warning. Validation
-            // errors from CheckErrors do not block saving here.
-            SavePackage();
+            // errors from CheckErrors do not block saving here; a failed save does.
+            if (!SavePackage())
+                return;
             isSaved = true;
             Close();
         }
 
         /// <summary>
-        /// Any failure is passed to ExceptionProcessor. Save still marks the form as saved and
-        /// closes it afterwards.
+        /// Any failure is passed to ExceptionProcessor and false is returned, so Save leaves the
+        /// form open and unsaved.
         /// </summary>
-        private void SavePackage()
+        private bool SavePackage()
         {
             try
             {
@@ -542,10 +543,12 @@ namespace RemoteScanning
                 }
 
                 package.Save();
+                return true;
             }
             catch (System.Exception ex)
             {
                 ExceptionProcessor.ProcessException(ex);
+                return false;
             }
         }
 
@@ -929,7 +932,7 @@ namespace RemoteScanning
         private void ChangeViewImageBlankType(BlankTypes blankType, bool isBackSide)
         {
             TreeListNode parentNode = null;
-            // Types without a matching group, including SS, leave parentNode null.
+            // Types without a matching group leave parentNode null.
             if (blankType == BlankTypes.R) //бланк регистартции
                 parentNode = _brNode;
             else if (blankType == BlankTypes.N1)
@@ -938,6 +941,8 @@ namespace RemoteScanning
                 parentNode = _bo2Node;
             else if (blankType == BlankTypes.SP || blankType == BlankTypes.Z)
                 parentNode = _bsochNode;
+            else if (blankType == BlankTypes.SS)
+                parentNode = _bsobesNode;
 
             TreeListNode parent = null;
             TreeListNode node = null;

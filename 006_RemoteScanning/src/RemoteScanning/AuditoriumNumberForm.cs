@@ -52,7 +52,7 @@ namespace RemoteScanning {
 
         private void btnOk_Click(object sender, EventArgs e) {
             // With nothing selected, SelectedItem is null and Convert.ToInt32 yields 0, so Find
-            // can return null.
+            // can return null; CheckData then asks for a site.
             int selectedStationCode = Convert.ToInt32(cmbStations.SelectedItem);
             StationPackage pakage = _stationPackages.Find(x => x.StationCode == selectedStationCode);
             string errorText = CheckData(txtAuditoriumCode.Text, txtParticipants.Text, pakage);
@@ -92,8 +92,11 @@ namespace RemoteScanning {
             if (!int.TryParse(auditoriumCodeStr, out code)) {
                 return string.Format("Нечисловое значение кода {0}.", AppContext.Settings.AuditoriumTextOnLastTestType2.ToLower());
             }
-            // Duplicates are checked only within the given package's rooms; stationPakage must not
-            // be null here.
+            // Duplicates are checked only within the given package's rooms, so a site must be
+            // chosen first.
+            if (stationPakage == null) {
+                return "Выберите " + AppContext.Settings.StationTextOnLastTestType + ".";
+            }
             if (stationPakage.Auditorums.Find(x => x.Code == code) != null) {
                 return string.Format("Такой код {0} уже существует.", AppContext.Settings.AuditoriumTextOnLastTestType2.ToLower());
             }

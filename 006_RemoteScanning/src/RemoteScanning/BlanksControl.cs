@@ -188,6 +188,7 @@ namespace RemoteScanning
             catch (Exception ex)
             {
                 _log.Error("", ex);
+                MsgBoxErr.Show(ex.Message);
             }
         }
 
@@ -678,9 +679,13 @@ namespace RemoteScanning
                 return;
             }
 
+            // The image reads its stream for as long as it lives, so it gets a copy in memory and
+            // the file is closed.
             using (Stream s = new FileStream(imgPath, FileMode.Open, FileAccess.Read))
             {
-                imagePanel.Image = Image.FromStream(s);
+                var memory = new MemoryStream();
+                s.CopyTo(memory);
+                imagePanel.Image = Image.FromStream(memory);
             }
 
             // Each page opens unzoomed and scrolled to the top left corner.
@@ -1012,6 +1017,7 @@ namespace RemoteScanning
             // Page numbers and errors follow the new order.
             UpdateTree();
             CheckErrors();
+            isChaned = true;
         }
 
         protected virtual void UpdateStatusBar()

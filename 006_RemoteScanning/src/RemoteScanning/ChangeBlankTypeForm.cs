@@ -28,6 +28,8 @@ namespace RemoteScanning {
                 _blankTypes = new List<BlankTypes> { BlankTypes.R, BlankTypes.N1, BlankTypes.N2L1, BlankTypes.N2L2, BlankTypes.N2Dop };
             else if (testType == TestTypes.SOCH)
                 _blankTypes = new List<BlankTypes> { BlankTypes.SP, BlankTypes.Z };
+            else if (testType == TestTypes.SOBES)
+                _blankTypes = new List<BlankTypes> { BlankTypes.SS };
             else
                 _blankTypes = new List<BlankTypes> { BlankTypes.R, BlankTypes.N2, BlankTypes.N2Dop };
 

@@ -1063,7 +1063,8 @@ namespace RemoteScanning
 
             // Выбранная аудитория
             TreeListMainObject audObj = auditoriumNode.Tag as TreeListMainObject;
-            if (audObj == null)
+            // A site row holds the same kind of object, so its level tells it apart.
+            if (audObj == null || auditoriumNode.Level != 1)
             {
                 MsgBoxExcl.Show("Выбрана не аудитория.");
                 return packages;
@@ -1195,7 +1196,7 @@ namespace RemoteScanning
             List<TrbCreatorParams> packages = new List<TrbCreatorParams>();
 
             TreeListMainObject station = stationNode.Tag as TreeListMainObject;
-            if (station == null)
+            if (station == null || stationNode.Level != 0)
             {
                 MsgBoxExcl.Show("Не найден объект ППЭ.");
                 return packages;

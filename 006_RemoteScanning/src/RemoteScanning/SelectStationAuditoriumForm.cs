@@ -78,6 +78,11 @@ namespace RemoteScanning {
 		}
 
 		void btnOk_Click(object sender, EventArgs e) {
+			// Nothing is chosen when the given station code matched no package.
+			if (_stationPackage == null) {
+				MsgBoxExcl.Show("Выберите " + AppContext.Settings.StationTextOnLastTestType);
+				return;
+			}
 
 			_stationCode = Convert.ToInt32(cmbStations.SelectedItem);
 			if (_forAuditorium) {

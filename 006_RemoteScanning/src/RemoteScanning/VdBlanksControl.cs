@@ -267,16 +267,18 @@ namespace RemoteScanning
         }
 
         /// <summary>
-        /// The package is saved before the flag is set and the control closes.
+        /// The package is saved before the flag is set and the control closes. A failed save
+        /// leaves the control open and unsaved.
         /// </summary>
         protected override void Save()
         {
-            this.SavePackage();
+            if (!this.SavePackage())
+                return;
             isSaved = true;
             Close();
         }
 
-        private void SavePackage()
+        private bool SavePackage()
         {
             try
             {
@@ -335,12 +337,13 @@ namespace RemoteScanning
                     obj.ScannedImage.IsNew = false;
                 }
                 package.Save();
+                return true;
             }
             catch (Exception exc)
             {
-                // The exception is reported and not rethrown, so Save still marks the control
-                // saved and closes it.
+                // The exception is reported and not rethrown; Save then leaves the control open.
                 USE55.Common.Exceptions.ExceptionProcessor.ProcessException(exc);
+                return false;
             }
         }
 
@@ -503,6 +506,9 @@ namespace RemoteScanning
             else if (blankType == BlankTypes.BlanksF1204)
                 selParent = _vd1204Node;
             else if (blankType == BlankTypes.BlanksF || blankType == BlankTypes.Undefined)
+                selParent = _undefNode;
+            // A back side is stored as Undefined, so it goes where AddLastScannedImages puts it.
+            if (isBackSide)
                 selParent = _undefNode;
 
             TreeListNode oldParent = null;

@@ -38,13 +38,21 @@ namespace RemoteScanning.Reader.CRE
 			// colour depth.
 			var tiffWriter = _engine.CreateMultipageImageWriter(filePath, CREngine.ImageFileFormatEnum.IFF_TiffBwCcittGroup4, null);
 			// Pages are written in list order; only the first page of each source image is taken.
-			// With an empty list the writer is created and released with no pages added.
-			foreach (var img in images)
+			// With an empty list the writer is created and released with no pages added. The
+			// writer is released even when a page fails.
+			try
 			{
-				var document = _engine.CreateCRDocumentFromImage(img, null);
-				tiffWriter.AddPage(document.Pages[0].ImageDocument.BlackWhiteImage);
+				foreach (var img in images)
+				{
+					var document = _engine.CreateCRDocumentFromImage(img, null);
+					tiffWriter.AddPage(document.Pages[0].ImageDocument.BlackWhiteImage);
+					document.Close();
+				}
 			}
-			if (Marshal.IsComObject(tiffWriter)) Marshal.ReleaseComObject(tiffWriter);
+			finally
+			{
+				if (Marshal.IsComObject(tiffWriter)) Marshal.ReleaseComObject(tiffWriter);
+			}
 		}
 
 		/// <summary>
@@ -93,6 +101,7 @@ namespace RemoteScanning.Reader.CRE
 				doc.Pages[i].ImageDocument.Transform(type, false, false);
 				doc.Pages[i].ImageDocument.BlackWhiteImage.WriteToFile(newImgPath, CREngine.ImageFileFormatEnum.IFF_TiffBwCcittGroup4, null, null);
 			}
+			doc.Close();
 		}
 
 		#endregion

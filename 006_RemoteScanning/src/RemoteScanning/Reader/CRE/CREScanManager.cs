@@ -192,7 +192,7 @@ namespace RemoteScanning.Reader.CRE
 			// значение Resolution – 300 dpi, 
 			// а также выставить значения яркости и контраста для сканерного ресурса – BrightnessControl – SBC_Scanner. 
 			// Т.е. должны быть выставлены настройки, необходимые для получения черно-белого изображения при сканировании напрямую с помощью стандартных средств TWAIN.
-			if (scanSource.Capabilities.ColorModes == (int) ScanColorModeEnum.SCM_BlackAndWhite)
+			if ((scanSource.Capabilities.ColorModes & (int) ScanColorModeEnum.SCM_BlackAndWhite) == (int) ScanColorModeEnum.SCM_BlackAndWhite)
 			{
 				scanSource.ScanSettings.ColorMode = ScanColorModeEnum.SCM_BlackAndWhite;
 				Log.Debug("ColorMode: SCM_BlackAndWhite.");

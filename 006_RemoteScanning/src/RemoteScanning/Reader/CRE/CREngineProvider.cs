@@ -154,6 +154,7 @@ namespace RemoteScanning.Reader.CRE
 			catch (Exception ex)
 			{
 				// Корректная очистка в случае ошибки
+				if (_engine != null) _deinitializeEngine(); // движок уже инициализирован
 				_engine = null; // убираем ссылку на ICOM объект (чтобы GC его удалил)
 				// Collect, wait for finalizers, collect again so COM wrappers released by
 				// finalizers are gone before the module is freed.

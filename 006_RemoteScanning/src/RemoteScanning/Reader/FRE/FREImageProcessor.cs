@@ -30,15 +30,22 @@ namespace RemoteScanning.Reader.FRE
             WorkDirectories.SafeDeteleFile(filePath);
             var writer = _engine.CreateMultipageImageWriter(filePath, ImageFileFormatEnum.IFF_TiffBwCcittGroup4);
 
-            foreach (var image in images)
+            try
             {
-                var doc = _engine.CreateFRDocumentFromImage(image);
-                // Only the first page of each input joins the output, in list order.
-                writer.AddPage(doc.Pages[0].ImageDocument.BlackWhiteImage);
+                foreach (var image in images)
+                {
+                    var doc = _engine.CreateFRDocumentFromImage(image);
+                    // Only the first page of each input joins the output, in list order.
+                    writer.AddPage(doc.Pages[0].ImageDocument.BlackWhiteImage);
+                    doc.Close();
+                }
             }
-
-            // Releasing the writer ends it, so the file can be used only after this line.
-            if (Marshal.IsComObject(writer)) Marshal.ReleaseComObject(writer);
+            finally
+            {
+                // Releasing the writer ends it, so the file can be used only after this line. It
+                // is released even when a page fails.
+                if (Marshal.IsComObject(writer)) Marshal.ReleaseComObject(writer);
+            }
         }
 
         public override void RotateImageClockwise(string imgPath, string newImgPath)
@@ -69,6 +76,7 @@ namespace RemoteScanning.Reader.FRE
                 doc.Pages[i].ImageDocument.BlackWhiteImage.WriteToFile(newImgPath,
                                                                        ImageFileFormatEnum.IFF_TiffBwCcittGroup4);
             }
+            doc.Close();
         }
     }
 }

@@ -151,9 +151,9 @@ namespace RemoteScanning.Reader.FRE
 				Log.Debug("BrightnessControl: SBC_Scanner.");
 			}
 
-			// A device reporting colour modes equal to 1 gets black-and-white; every other value
+			// A device whose colour modes include black-and-white (flag 1) gets it; any other
 			// gets grayscale.
-			if (scanSource.Capabilities.ColorModes == 1)
+			if ((scanSource.Capabilities.ColorModes & 1) == 1)
 			{
 				scanSource.ScanSettings.ColorMode = ScanColorModeEnum.SCM_BlackAndWhite;
 				Log.Debug("ColorMode: SCM_BlackAndWhite.");

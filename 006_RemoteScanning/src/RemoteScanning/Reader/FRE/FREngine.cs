@@ -88,8 +88,9 @@ namespace RemoteScanning.Reader.FRE
             }
             catch (Exception ex)
             {
-                // The engine is dropped and finalizers run before FreeLibrary, so no COM wrapper
-                // still points into the unloaded DLL.
+                // An engine that was initialized is deinitialized, then dropped, and finalizers run
+                // before FreeLibrary, so no COM wrapper still points into the unloaded DLL.
+                if (_engine != null) _deinitializeEngine();
                 _engine = null;
                 GC.Collect();
                 GC.WaitForPendingFinalizers();

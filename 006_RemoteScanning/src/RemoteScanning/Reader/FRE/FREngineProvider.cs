@@ -78,7 +78,9 @@ namespace RemoteScanning.Reader.FRE
             }
             catch (Exception ex)
             {
-                // Wrappers are collected before FreeLibrary so none outlives the native code.
+                // An initialized engine is deinitialized, and wrappers are collected before
+                // FreeLibrary so none outlives the native code.
+                if (_engine != null) _deinitializeEngine();
                 _engine = null;
                 GC.Collect();
 #pragma warning disable 618
