@@ -187,8 +187,7 @@ namespace RemoteScanning
             }
             catch (Exception ex)
             {
-                _log.Error("", ex);
-                MsgBoxErr.Show(ex.Message);
+                ExceptionProcessor.ProcessException(ex);
             }
         }
 
