@@ -26,7 +26,7 @@ namespace USE55.Common
 
         /// <summary>
         /// Form-type codes are not unique. C2FormType and GveAddCFormType are both "4", and
-        /// CxFormType and SochiRFormType are both "0", so only the test type or the caller's
+        /// CxFormType and SochRFormType are both "0", so only the test type or the caller's
         /// context tells these sheets apart.
         /// </summary>
         private const string AbFormType = "1";
@@ -35,7 +35,7 @@ namespace USE55.Common
         private const string CxFormType = "0";
         private const string RFormType = "3";
         private const string GveAddCFormType = "4";
-        private const string SochiRFormType = "0";
+        private const string SochRFormType = "0";
 
         /// <summary>
         /// The EGE and OGE checks below look only at the form character. They do not check the test
@@ -146,19 +146,14 @@ namespace USE55.Common
             return barcode == "2160000000030";
         }
 
-        /// <summary>
-        /// In the 8-character branch the local names are swapped. "testTypeCode" holds the form
-        /// character at index 6 and "formTypeCode" holds the test character at index 5, so the
-        /// comparisons still match the 13-character rule.
-        /// </summary>
         public static bool IsBarcodeGve9BlankR(string barcode)
         {
             if (barcode.Length == 8)
             {
-                var testTypeCode = barcode.Substring(6, 1);
-                var formTypeCode = barcode.Substring(5, 1);
+                var formTypeCode = barcode.Substring(6, 1);
+                var testTypeCode = barcode.Substring(5, 1);
 
-                return testTypeCode == RFormType && formTypeCode == Gve9TestType;
+                return formTypeCode == RFormType && testTypeCode == Gve9TestType;
             }
 
             if (barcode.Length == 13)
@@ -176,10 +171,10 @@ namespace USE55.Common
         {
             if (barcode.Length == 8)
             {
-                var testTypeCode = barcode.Substring(6, 1);
-                var formTypeCode = barcode.Substring(5, 1);
+                var formTypeCode = barcode.Substring(6, 1);
+                var testTypeCode = barcode.Substring(5, 1);
 
-                return testTypeCode == C1FormType && formTypeCode == Gve9TestType;
+                return formTypeCode == C1FormType && testTypeCode == Gve9TestType;
             }
 
             if (barcode.Length == 13)
@@ -197,10 +192,10 @@ namespace USE55.Common
         {
             if (barcode.Length == 8)
             {
-                var testTypeCode = barcode.Substring(6, 1);
-                var formTypeCode = barcode.Substring(5, 1);
+                var formTypeCode = barcode.Substring(6, 1);
+                var testTypeCode = barcode.Substring(5, 1);
 
-                return testTypeCode == C2FormType && formTypeCode == Gve9TestType;
+                return formTypeCode == C2FormType && testTypeCode == Gve9TestType;
             }
 
             if (barcode.Length == 13)
@@ -243,10 +238,10 @@ namespace USE55.Common
         {
             if (barcode.Length == 8)
             {
-                var testTypeCode = barcode.Substring(6, 1);
-                var formTypeCode = barcode.Substring(5, 1);
+                var formTypeCode = barcode.Substring(6, 1);
+                var testTypeCode = barcode.Substring(5, 1);
 
-                return testTypeCode == RFormType && formTypeCode == Gve11TestType;
+                return formTypeCode == RFormType && testTypeCode == Gve11TestType;
             }
 
             if (barcode.Length == 13)
@@ -264,10 +259,10 @@ namespace USE55.Common
         {
             if (barcode.Length == 8)
             {
-                var testTypeCode = barcode.Substring(6, 1);
-                var formTypeCode = barcode.Substring(5, 1);
+                var formTypeCode = barcode.Substring(6, 1);
+                var testTypeCode = barcode.Substring(5, 1);
 
-                return testTypeCode == C1FormType && formTypeCode == Gve11TestType;
+                return formTypeCode == C1FormType && testTypeCode == Gve11TestType;
             }
 
             if (barcode.Length == 13)
@@ -285,10 +280,10 @@ namespace USE55.Common
         {
             if (barcode.Length == 8)
             {
-                var testTypeCode = barcode.Substring(6, 1);
-                var formTypeCode = barcode.Substring(5, 1);
+                var formTypeCode = barcode.Substring(6, 1);
+                var testTypeCode = barcode.Substring(5, 1);
 
-                return testTypeCode == C2FormType && formTypeCode == Gve11TestType;
+                return formTypeCode == C2FormType && testTypeCode == Gve11TestType;
             }
 
             if (barcode.Length == 13)
@@ -321,10 +316,10 @@ namespace USE55.Common
         {
             if (barcode.Length == 8)
             {
-                var testTypeCode = barcode.Substring(6, 1);
-                var formTypeCode = barcode.Substring(5, 1);
+                var formTypeCode = barcode.Substring(6, 1);
+                var testTypeCode = barcode.Substring(5, 1);
 
-                return testTypeCode == RFormType && formTypeCode == Rya9TestType;
+                return formTypeCode == RFormType && testTypeCode == Rya9TestType;
             }
 
             if (barcode.Length == 13)
@@ -342,10 +337,10 @@ namespace USE55.Common
         {
             if (barcode.Length == 8)
             {
-                var testTypeCode = barcode.Substring(6, 1);
-                var formTypeCode = barcode.Substring(5, 1);
+                var formTypeCode = barcode.Substring(6, 1);
+                var testTypeCode = barcode.Substring(5, 1);
 
-                return testTypeCode == C1FormType && formTypeCode == Rya9TestType;
+                return formTypeCode == C1FormType && testTypeCode == Rya9TestType;
             }
 
             if (barcode.Length == 13)
@@ -363,10 +358,10 @@ namespace USE55.Common
         {
             if (barcode.Length == 8)
             {
-                var testTypeCode = barcode.Substring(6, 1);
-                var formTypeCode = barcode.Substring(5, 1);
+                var formTypeCode = barcode.Substring(6, 1);
+                var testTypeCode = barcode.Substring(5, 1);
 
-                return testTypeCode == C2FormType && formTypeCode == Rya9TestType;
+                return formTypeCode == C2FormType && testTypeCode == Rya9TestType;
             }
 
             if (barcode.Length == 13)
@@ -408,10 +403,10 @@ namespace USE55.Common
         {
             if (barcode.Length == 8)
             {
-                var formTypeCode = barcode.Substring(5, 1);
-                var testTypeCode = barcode.Substring(6, 1);
+                var testTypeCode = barcode.Substring(5, 1);
+                var formTypeCode = barcode.Substring(6, 1);
 
-                return testTypeCode == SochiRFormType && formTypeCode == SochTestType;
+                return formTypeCode == SochRFormType && testTypeCode == SochTestType;
             }
 
             return false;
@@ -429,14 +424,14 @@ namespace USE55.Common
                 const string soch11Appeals = "3";
                 const string soch11Additional = "4";
 
-                var testTypeCode = barcode.Substring(6, 1);
-                var formTypeCode = barcode.Substring(5, 1);
+                var formTypeCode = barcode.Substring(6, 1);
+                var testTypeCode = barcode.Substring(5, 1);
 
-                return (testTypeCode == soch11FormTypeCode
-                        || testTypeCode == soch11Regs
-                        || testTypeCode == soch11Appeals
-                        || testTypeCode == soch11Additional)
-                       && formTypeCode == SochTestType;
+                return (formTypeCode == soch11FormTypeCode
+                        || formTypeCode == soch11Regs
+                        || formTypeCode == soch11Appeals
+                        || formTypeCode == soch11Additional)
+                       && testTypeCode == SochTestType;
             }
 
             return false;
@@ -450,10 +445,10 @@ namespace USE55.Common
         {
             if (barcode.Length == 8)
             {
-                var testTypeCode = barcode.Substring(6, 1);
-                var formTypeCode = barcode.Substring(5, 1);
+                var formTypeCode = barcode.Substring(6, 1);
+                var testTypeCode = barcode.Substring(5, 1);
 
-                return testTypeCode == AbFormType && formTypeCode == SobesTestType;
+                return formTypeCode == AbFormType && testTypeCode == SobesTestType;
             }
 
             if (barcode.Length == 13)
@@ -475,12 +470,12 @@ namespace USE55.Common
         {
             if (string.IsNullOrEmpty(barcode)) { return false; } // штрих-код ответа
 
-            var x = new Regex("^2[0-9]{12}$");
-            if (!x.IsMatch(barcode)) { return false; } // не соответствует формату EAN13 (не 13 символов, не начинается с цифры 2)
+            var ean13Format = new Regex("^2[0-9]{12}$");
+            if (!ean13Format.IsMatch(barcode)) { return false; } // не соответствует формату EAN13 (не 13 символов, не начинается с цифры 2)
 
             // Алгоритм проверки КС: http://ru.wikipedia.org/wiki/EAN-13
 
-            int ckSumDefauls = Convert.ToInt32(barcode.Substring(barcode.Length - 1));
+            int statedCheckDigit = Convert.ToInt32(barcode.Substring(barcode.Length - 1));
             // Adds up the digits at 1-based positions 1, 3, ..., 11.
             int oddSum = 0;
             for (int i = 1; i <= 12; i = i + 2)
@@ -507,7 +502,7 @@ namespace USE55.Common
             checkSum = 10 - checkSum;
             var checkSumString = checkSum.ToString().Substring(checkSum.ToString().Length - 1);
 
-            return ckSumDefauls == Convert.ToInt32(checkSumString);
+            return statedCheckDigit == Convert.ToInt32(checkSumString);
         }
     }
 }

@@ -23,28 +23,20 @@ namespace USE55.Common.Consts
         Soch = SOCH,
         aSOCH = SOCH,
         Orc = SOCH,
-        GVE11LOnline = SOCH,
         // ЕГЭ
         Ege = USE,
         EgeCps = USE,
-        AzoExam = USE,
-        AzoExamSafe = USE,
         // ГВЭ-11
         Gve11 = GVE11,
         aGVE11 = GVE11,
-        Gve11Ege = GVE11,
-        Pass2013Duplicate = GVE11,
         // ОГЭ
         Oge = OGE,
         OGEMath = OGE,
-        OgeBrodskiy = OGE,
         OgeReserve = OGE,
-        Main = OGE,
         // ГВЭ-9
         Gve9 = GVE9,
         aGVE9 = GVE9,
         Gve = GVE9,
-        Pass2013Main = GVE9,
         // Русский язык, 9 класс
         Rya9 = RYA9,
         aRYA9 = RYA9,
@@ -52,6 +44,5 @@ namespace USE55.Common.Consts
         // Итоговое собеседование
         Sobes = SOBES,
         aSOB = SOBES,
-        OGEExam = SOBES,
     }
 }

@@ -164,7 +164,7 @@ namespace RemoteScanning
 
             // Visibility depends on test type and subject flags. Test types not listed keep the
             // visibility they already had.
-            if (AppContext.Settings.LastTestType == TestTypes.AzoExam || AppContext.Settings.LastTestType == TestTypes.AzoExamSafe)
+            if (AppContext.Settings.LastTestType == TestTypes.Ege || AppContext.Settings.LastTestType == TestTypes.EgeCps)
             {
                 _bsochNode.Visible = false;
                 _bsobesNode.Visible = false;
@@ -232,7 +232,7 @@ namespace RemoteScanning
                     _lblBlanks2DopText.Visible = true;
                 }
             }
-            else if (AppContext.Settings.LastTestType == TestTypes.Pass2013Main || AppContext.Settings.LastTestType == TestTypes.Pass2013Duplicate || AppContext.Settings.LastTestType == TestTypes.Main)
+            else if (AppContext.Settings.LastTestType == TestTypes.Gve || AppContext.Settings.LastTestType == TestTypes.Gve11 || AppContext.Settings.LastTestType == TestTypes.Oge)
             {
                 _bsochNode.Visible = false;
                 _bsobesNode.Visible = false;
@@ -252,7 +252,7 @@ namespace RemoteScanning
                 _lblBlanks2DopCnt.Visible = true;
                 _lblBlanks2DopText.Visible = true;
             }
-            else if (AppContext.Settings.LastTestType == TestTypes.GVE11LOnline)
+            else if (AppContext.Settings.LastTestType == TestTypes.Orc)
             {
                 _bsochNode.Visible = true;
                 _bsobesNode.Visible = false;
@@ -274,7 +274,7 @@ namespace RemoteScanning
                 _lblBlanks2DopCnt.Visible = false;
                 _lblBlanks2DopText.Visible = false;
             }
-            else if (AppContext.Settings.LastTestType == TestTypes.OGEExam)
+            else if (AppContext.Settings.LastTestType == TestTypes.Sobes)
             {
                 _bsochNode.Visible = false;
                 _bsobesNode.Visible = true;
@@ -302,7 +302,7 @@ namespace RemoteScanning
         /// </summary>
         protected override void Save()
         {
-            if (AppContext.Settings.LastTestType == TestTypes.AzoExam || AppContext.Settings.LastTestType == TestTypes.AzoExamSafe)
+            if (AppContext.Settings.LastTestType == TestTypes.Ege || AppContext.Settings.LastTestType == TestTypes.EgeCps)
             {
                 var cntR = GetBRCounts();
                 var cnt1L1 = GetBo1Counts();
@@ -413,7 +413,7 @@ namespace RemoteScanning
                     }
                 }
             }
-            else if (AppContext.Settings.LastTestType == TestTypes.Pass2013Main || AppContext.Settings.LastTestType == TestTypes.Pass2013Duplicate || AppContext.Settings.LastTestType == TestTypes.Main)
+            else if (AppContext.Settings.LastTestType == TestTypes.Gve || AppContext.Settings.LastTestType == TestTypes.Gve11 || AppContext.Settings.LastTestType == TestTypes.Oge)
             {
                 // In these test types, registration forms and plain N2 forms are each expected
                 // once per participant. Sheet and additional forms are not counted.
@@ -436,7 +436,7 @@ namespace RemoteScanning
                         return;
                 }
             }
-            else if (AppContext.Settings.LastTestType == TestTypes.GVE11LOnline)
+            else if (AppContext.Settings.LastTestType == TestTypes.Orc)
             {
                 // For this test type, the SP pages of the essay group serve as the registration
                 // count.
@@ -454,7 +454,7 @@ namespace RemoteScanning
                         return;
                 }
             }
-            else if (AppContext.Settings.LastTestType == TestTypes.OGEExam)
+            else if (AppContext.Settings.LastTestType == TestTypes.Sobes)
             {
                 var count = GetBSobesCounts();
                 if (auditorium.Participants != count)
@@ -767,7 +767,7 @@ namespace RemoteScanning
             
             // In these test types, answer form 2 is split into sheet 1 and sheet 2, so their
             // counts must match. On a mismatch the order checks are skipped.
-            if((AppContext.Settings.LastTestType == TestTypes.AzoExam || AppContext.Settings.LastTestType == TestTypes.AzoExamSafe) && GetBo2L1Counts() != GetBo2L2Counts())
+            if((AppContext.Settings.LastTestType == TestTypes.Ege || AppContext.Settings.LastTestType == TestTypes.EgeCps) && GetBo2L1Counts() != GetBo2L2Counts())
             {
                 var error = new ErrorItem() { PageNumber = 0, BlankTypeText = _bo2Node.GetDisplayText(TlColMain), Text = "Не совпадает количество листов 1 и листов 2." };
                 errors.Add(error);
@@ -993,7 +993,7 @@ namespace RemoteScanning
             _lblBlanksRCnt.Text = (GetBRCounts() + GetBSochRCounts()).ToString();
             _lblBlanks1Cnt.Text = GetBo1Counts().ToString();
             // The "L1 / L2" text shows both sheets of the split form, for example "24 / 23".
-            if (AppContext.Settings.LastTestType == TestTypes.AzoExam || AppContext.Settings.LastTestType == TestTypes.AzoExamSafe)
+            if (AppContext.Settings.LastTestType == TestTypes.Ege || AppContext.Settings.LastTestType == TestTypes.EgeCps)
                 _lblBlanks2Cnt.Text = GetBo2L1Counts() + " / " + GetBo2L2Counts();
             else
                 _lblBlanks2Cnt.Text = GetBo2Counts().ToString();

@@ -58,10 +58,7 @@ namespace USE55.Common.BLL.Interfaces
         /// Sets the full role list for the report, not an increment to the existing one.
         /// </summary>
         void SetReportRoles(int report, IEnumerable<int> roles);
-        /// <summary>
-        /// The parameter is named roles, but it carries test type codes.
-        /// </summary>
-        void SetReportTestTypes(int report, IEnumerable<int> roles);
+        void SetReportTestTypes(int report, IEnumerable<int> testTypes);
 
         Dictionary<string, ReportFilter> Filters();
         /// <summary>

@@ -157,7 +157,7 @@ namespace RemoteScanning.Reader.CRE
 			foreach (var page in pages)
 			{
 				if (string.IsNullOrEmpty(page.Barcode)) page.BlankType = BlankTypes.Undefined;
-				else if (testType == TestTypes.Oge || testType == TestTypes.OgeBrodskiy)
+				else if (testType == TestTypes.Oge || testType == TestTypes.OgeReserve)
 				{
 					if (Barcode.IsBarcodeOgeBlankR(page.Barcode)) page.BlankType = BlankTypes.BlankR;
 					else if (Barcode.IsBarcodeOgeBlank1(page.Barcode)) page.BlankType = BlankTypes.Blank1;
@@ -184,7 +184,7 @@ namespace RemoteScanning.Reader.CRE
 					else if (Barcode.IsBarcodeGve9Vd1204(page.Barcode)) page.BlankType = BlankTypes.VD1204;
 					else page.BlankType = BlankTypes.Undefined;
 				}
-				else if (testType == TestTypes.Gve11Ege)
+				else if (testType == TestTypes.Gve11)
 				{
 					if (Barcode.IsBarcodeGve11BlankR(page.Barcode)) page.BlankType = BlankTypes.BlankR;
 					else if (Barcode.IsBarcodeGve11Blank2(page.Barcode)) page.BlankType = BlankTypes.Blank2;
