@@ -4,19 +4,19 @@ using System.Runtime.InteropServices;
 
 namespace CREngine
 {
-	// Types that the other slices of this listing (or the RemoteScanning Reader code) name but that
-	// no slice declares. Members are given only where a caller uses them or where an existing
+	// Types that the other files of this assembly (or the RemoteScanning Reader code) name but that
+	// none of them declares. Members are given only where a caller uses them or where an existing
 	// declaration (an explicit interface implementation) needs them.
 	//
 	// A coclass interface carries the IID of the interface it extends, as tlbimp does, so it gets
 	// ComImport and that Guid only where the base interface is declared here with a Guid; CoClass
-	// names the coclass class where the listing has one. Every type whose Guid does not appear in
-	// the listing is a plain interface without ComImport: it compiles, but the runtime cannot cast
+	// names the coclass class where one is declared. Every type whose Guid is not declared in
+	// this assembly is a plain interface without ComImport: it compiles, but the runtime cannot cast
 	// an engine object to it until the real IID is filled in. No DispIds are given for the same
 	// reason. Enum members are only the names that are used; their values are not known here,
 	// except ScanColorModeEnum, a set of flags valued as in the FREngine flavour.
 
-	#region Coclass interfaces whose default interface (and so IID) is in the listing
+	#region Coclass interfaces whose default interface (and so IID) is declared in this assembly
 
 	[ComImport]
 	[Guid("CA101005-0000-4B0E-8EC8-631EEF210B80")]
@@ -142,7 +142,7 @@ namespace CREngine
 
 	#endregion
 
-	#region Coclass interfaces and their default interfaces, IID not in the listing
+	#region Coclass interfaces and their default interfaces, IID not known
 
 	public interface IDocumentProcessingParams
 	{

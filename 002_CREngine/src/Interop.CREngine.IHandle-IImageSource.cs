@@ -7,7 +7,7 @@ namespace CREngine
     /// InterfaceType attribute the interface is dual, so both the declaration order, which sets the
     /// vtable slots, and each DispId must match the native type library.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA101048-0000-4B0E-8EC8-631EEF210B80")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IHandle
@@ -69,8 +69,8 @@ namespace CREngine
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("CA101049-0000-4B0E-8EC8-631EEF210B80")]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(256)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(1)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(256)]
     public interface IHostProcessControl
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -84,7 +84,7 @@ namespace CREngine
     /// This is a dual interface like IHandle (flags 4288). Target is exchanged as a BSTR in both
     /// directions.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA10104B-0000-4B0E-8EC8-631EEF210B80")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IHyperlink
@@ -136,7 +136,7 @@ namespace CREngine
     /// This is a dual interface (flags 4288). The members from Width through EstimateBitmapSize
     /// must stay in this order for vtable binding.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA10104C-0000-4B0E-8EC8-631EEF210B80")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IImage
@@ -226,7 +226,7 @@ namespace CREngine
     /// This is a dual interface whose DispIds begin at 19 and jump from 37 to 43. The numbers have
     /// to stay exactly as declared, not be renumbered into a contiguous range.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA10104D-0000-4B0E-8EC8-631EEF210B80")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IImageDocument
@@ -387,8 +387,8 @@ namespace CREngine
     /// invokes TransformationMade by vtable slot on the sink.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("CA10104E-0000-4B0E-8EC8-631EEF210B80")]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(256)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(1)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(256)]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IImageDocumentEvents
     {
@@ -415,7 +415,7 @@ namespace CREngine
     /// garbage regions that WriteToFile, GetBitmap, EstimateBitmapSize and IImageDocument.Modify
     /// consume.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA10104F-0000-4B0E-8EC8-631EEF210B80")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IImageModification
@@ -554,8 +554,8 @@ namespace CREngine
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("CA101050-0000-4B0E-8EC8-631EEF210B80")]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(256)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(1)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(256)]
     public interface IImagePasswordCallback
     {        
         /// <summary>
@@ -575,7 +575,7 @@ namespace CREngine
     /// This is a dual interface (flags 4288) whose DispIds start at 5. Its save and load pairs
     /// follow the same file and memory pattern as IImageModification.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA101051-0000-4B0E-8EC8-631EEF210B80")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IImageProcessingParams
@@ -617,8 +617,8 @@ namespace CREngine
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("CA101052-0000-4B0E-8EC8-631EEF210B80")]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(384)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(1)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(384)]
     public interface IImageSource
     {
         /// <summary>

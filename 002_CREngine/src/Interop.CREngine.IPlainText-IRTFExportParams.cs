@@ -2,7 +2,6 @@ namespace CREngine {
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using VARIANT = System.Object;
 
     /// <summary>
     /// 4288 is the sum of the TypeLibTypeFlags FDispatchable, FNonExtensible and FDual, so both
@@ -12,16 +11,16 @@ namespace CREngine {
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("CA101077-0000-4B0E-8EC8-631EEF210B80")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     public interface IPlainText {
 
         /// <summary>
         /// The DispId on the property and on its accessor must agree. Late-bound callers resolve
         /// the member by this number, not by its name.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(1)))]
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
         CREngine.IEngine Application {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(1)))]
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)]
             get;
@@ -31,17 +30,17 @@ namespace CREngine {
         /// BStr return: the marshaler copies the engine's string into a managed string and frees
         /// the native one, so the caller frees nothing.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(2)))]
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
         string Text {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(2)))]
+            [System.Runtime.InteropServices.DispIdAttribute(2)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)]
             get;
         }
 
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
         int SymbolsCount {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]
+            [System.Runtime.InteropServices.DispIdAttribute(3)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             get;
         }
@@ -50,10 +49,10 @@ namespace CREngine {
         /// The IndexerName exposes this indexer as PageNumber to COM and reflection, while C# code
         /// reads it as this[Index]. Index picks one recognized character.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(4)))]
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
         [System.Runtime.CompilerServices.IndexerNameAttribute("PageNumber")]
         int this[[System.Runtime.InteropServices.InAttribute()] int Index] {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(4)))]
+            [System.Runtime.InteropServices.DispIdAttribute(4)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             get;
         }
@@ -63,22 +62,22 @@ namespace CREngine {
         /// parameterized properties appear as get_ methods. SpecialName marks them as accessors
         /// rather than plain methods. Each call is one COM round trip per character.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(5)))]
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
         int get_Left([System.Runtime.InteropServices.InAttribute()] int Index);
 
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
         int get_Top([System.Runtime.InteropServices.InAttribute()] int Index);
 
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
         int get_Right([System.Runtime.InteropServices.InAttribute()] int Index);
 
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
         int get_Bottom([System.Runtime.InteropServices.InAttribute()] int Index);
@@ -87,7 +86,7 @@ namespace CREngine {
         /// Gives the confidence for the character at Index. The range of the values is set by the
         /// engine, not by this binding.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(9)))]
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
         int get_CharConfidence([System.Runtime.InteropServices.InAttribute()] int Index);
@@ -96,7 +95,7 @@ namespace CREngine {
         /// In COM interfaces bool is marshaled as VARIANT_BOOL by default, so any nonzero value
         /// from the engine arrives as true.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(10)))]
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
         bool get_IsSuspicious([System.Runtime.InteropServices.InAttribute()] int Index);
@@ -106,7 +105,7 @@ namespace CREngine {
         /// avoids one cross-process or cross-apartment call per character per field. Element i of
         /// each array matches the same Index that the single-value getters take.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(11)))]
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void GetCharacterData(
                         [System.Runtime.InteropServices.OutAttribute()] out int[] PageNumbers, 
@@ -121,14 +120,14 @@ namespace CREngine {
         /// The encoding and the code page are passed separately. The code page is the third
         /// argument and stays after the encoding.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(12)))]
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void SaveToTextFile(
                         [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)] string Path, 
                         [System.Runtime.InteropServices.InAttribute()] CREngine.TextEncodingTypeEnum EncodingType, 
                         [System.Runtime.InteropServices.InAttribute()] CREngine.CodePageEnum CodePageEnum);
 
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(13)))]
+        [System.Runtime.InteropServices.DispIdAttribute(13)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void SaveToAsciiXMLFile(
                         [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)] string Path);
@@ -139,7 +138,7 @@ namespace CREngine {
     /// ids start at 3, and the ids and declaration order must stay as they are.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA101078-0000-4B0E-8EC8-631EEF210B80")]
     public interface IPngExtendedParams {
         
@@ -147,15 +146,15 @@ namespace CREngine {
         /// CopyFrom takes the coclass type rather than this interface, so the caller passes an
         /// object created as PngExtendedParams.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void CopyFrom([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)] CREngine.PngExtendedParams From);
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(4)))]
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void SaveToFile([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)] string Path);
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(5)))]
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void LoadFromFile([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)] string Path);
         
@@ -163,7 +162,7 @@ namespace CREngine {
         /// The settings are serialized to memory and returned through an IHandle. LoadFromMemory
         /// takes the raw handle value back.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)]
         CREngine.IHandle SaveToMemory();
@@ -172,7 +171,7 @@ namespace CREngine {
         /// The handle is declared as a 64-bit long so the same signature can carry a pointer-sized
         /// value in both 32-bit and 64-bit processes.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void LoadFromMemory([System.Runtime.InteropServices.InAttribute()] long HGlobal);
     }
@@ -182,28 +181,28 @@ namespace CREngine {
     /// two interfaces cannot stand in for each other.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA1010D8-0000-4B0E-8EC8-631EEF210B80")]
     public interface IPnmExtendedParams {
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void CopyFrom([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)] CREngine.PnmExtendedParams From);
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(4)))]
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void SaveToFile([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)] string Path);
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(5)))]
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void LoadFromFile([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)] string Path);
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)]
         CREngine.IHandle SaveToMemory();
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void LoadFromMemory([System.Runtime.InteropServices.InAttribute()] long HGlobal);
     }
@@ -213,27 +212,27 @@ namespace CREngine {
     /// dispatch id. COM tells the two apart by invoke kind, not by id.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA101079-0000-4B0E-8EC8-631EEF210B80")]
     public interface IPoint {
 
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(1)))]
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
         int X {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(1)))]
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             get;
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(1)))]
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             [param: System.Runtime.InteropServices.InAttribute()]
             set;
         }
 
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(2)))]
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
         int Y {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(2)))]
+            [System.Runtime.InteropServices.DispIdAttribute(2)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             get;
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(2)))]
+            [System.Runtime.InteropServices.DispIdAttribute(2)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             [param: System.Runtime.InteropServices.InAttribute()]
             set;
@@ -243,7 +242,7 @@ namespace CREngine {
         /// This sets both coordinates in one call, so it takes one round trip instead of the two
         /// needed by the X and Y setters.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void SetPoint([System.Runtime.InteropServices.InAttribute()] int X, [System.Runtime.InteropServices.InAttribute()] int Y);
         
@@ -251,13 +250,13 @@ namespace CREngine {
         /// Unlike the CopyFrom on the params interfaces, this one takes the interface type, so any
         /// IPoint implementation is accepted.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(4)))]
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void CopyFrom([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)] CREngine.IPoint From);
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(5)))]
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
         CREngine.IEngine Application {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(5)))]
+            [System.Runtime.InteropServices.DispIdAttribute(5)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)]
             get;
@@ -268,21 +267,21 @@ namespace CREngine {
     /// This interface is read only: it exposes no setters and no methods.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA10107B-0000-4B0E-8EC8-631EEF210B80")]
     public interface IPredefinedLanguage {
 
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(1)))]
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
         CREngine.IEngine Application {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(1)))]
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)]
             get;
         }
 
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(2)))]
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
         CREngine.ITextLanguage TextLanguage {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(2)))]
+            [System.Runtime.InteropServices.DispIdAttribute(2)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)]
             get;
@@ -292,25 +291,25 @@ namespace CREngine {
         /// InternalName is the key that IPredefinedLanguages.Find takes. ExternalName is not
         /// accepted there.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
         string InternalName {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]
+            [System.Runtime.InteropServices.DispIdAttribute(3)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)]
             get;
         }
 
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(4)))]
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
         string ExternalName {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(4)))]
+            [System.Runtime.InteropServices.DispIdAttribute(4)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)]
             get;
         }
 
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(5)))]
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
         CREngine.LanguageCategoryEnum LanguageCategory {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(5)))]
+            [System.Runtime.InteropServices.DispIdAttribute(5)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             get;
         }
@@ -321,7 +320,7 @@ namespace CREngine {
     /// enumerator returned by GetEnumerator.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA10107C-0000-4B0E-8EC8-631EEF210B80")]
     public interface IPredefinedLanguages : System.Collections.IEnumerable {
         
@@ -329,7 +328,7 @@ namespace CREngine {
         /// The new modifier hides IEnumerable.GetEnumerator so that this declaration, with its
         /// dispatch id and interface marshaling, takes the vtable slot.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(1)))]
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)]
         new System.Collections.IEnumerator GetEnumerator();
@@ -339,18 +338,18 @@ namespace CREngine {
         /// when they index the object without naming a member. It returns the same kind of object
         /// as Item.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(0)))]
+        [System.Runtime.InteropServices.DispIdAttribute(0)]
         [System.Runtime.CompilerServices.IndexerNameAttribute("Element")]
         CREngine.IPredefinedLanguage this[[System.Runtime.InteropServices.InAttribute()] int Index] {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(0)))]
+            [System.Runtime.InteropServices.DispIdAttribute(0)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)]
             get;
         }
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(2)))]
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
         CREngine.IEngine Application {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(2)))]
+            [System.Runtime.InteropServices.DispIdAttribute(2)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)]
             get;
@@ -360,14 +359,14 @@ namespace CREngine {
         /// Count bounds Index for both Element and Item. The base of the index, 0 or 1, is defined
         /// by the engine.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
         int Count {
-            [System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]
+            [System.Runtime.InteropServices.DispIdAttribute(3)]
             [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
             get;
         }
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(4)))]
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)]
         CREngine.IPredefinedLanguage Item([System.Runtime.InteropServices.InAttribute()] int Index);
@@ -375,7 +374,7 @@ namespace CREngine {
         /// <summary>
         /// The lookup goes by InternalName.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(5)))]
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)]
         CREngine.IPredefinedLanguage Find([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)] string InternalName);
@@ -385,28 +384,28 @@ namespace CREngine {
     /// The dispatch ids here start at 20, and they must match the engine's type library exactly.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA10107D-0000-4B0E-8EC8-631EEF210B80")]
     public interface IPrepareImageMode {
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(20)))]
+        [System.Runtime.InteropServices.DispIdAttribute(20)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void CopyFrom([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)] CREngine.PrepareImageMode From);
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(21)))]
+        [System.Runtime.InteropServices.DispIdAttribute(21)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void SaveToFile([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)] string Path);
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(22)))]
+        [System.Runtime.InteropServices.DispIdAttribute(22)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void LoadFromFile([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)] string Path);
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(23)))]
+        [System.Runtime.InteropServices.DispIdAttribute(23)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)]
         CREngine.IHandle SaveToMemory();
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(24)))]
+        [System.Runtime.InteropServices.DispIdAttribute(24)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void LoadFromMemory([System.Runtime.InteropServices.InAttribute()] long HGlobal);
         bool UseFastBinarization { [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] set; }
@@ -424,7 +423,7 @@ namespace CREngine {
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("CA10107E-0000-4B0E-8EC8-631EEF210B80")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(256)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(256)]
     public interface IProcessingEvents {
         
         /// <summary>
@@ -455,45 +454,45 @@ namespace CREngine {
     /// The XML pair is added at 16 and 17.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA101085-0000-4B0E-8EC8-631EEF210B80")]
     public interface IRTFExportParams {
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(11)))]
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void CopyFrom([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)] CREngine.RTFExportParams From);
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(12)))]
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void SaveToFile([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)] string Path);
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(13)))]
+        [System.Runtime.InteropServices.DispIdAttribute(13)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void LoadFromFile([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)] string Path);
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(14)))]
+        [System.Runtime.InteropServices.DispIdAttribute(14)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.Interface)]
         CREngine.IHandle SaveToMemory();
         
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(15)))]
+        [System.Runtime.InteropServices.DispIdAttribute(15)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         void LoadFromMemory([System.Runtime.InteropServices.InAttribute()] long HGlobal);
 
         /// <summary>
         /// TypeLibFunc 64 is FHidden: the method is callable but hidden from type-library browsers.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(16)))]
+        [System.Runtime.InteropServices.DispIdAttribute(16)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
         void SaveToXML([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)] string Path);
         
         /// <summary>
         /// This is hidden in the same way as SaveToXML.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(((int)(17)))]
+        [System.Runtime.InteropServices.DispIdAttribute(17)]
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
         void LoadFromXML([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.BStr)] string Path);
     }
 }

@@ -9,7 +9,7 @@ namespace CREngine
     /// TypeLibType 4288 is 0x10C0, meaning dual, non-extensible and dispatchable. Calls go through
     /// the vtable, so the member order below fixes the slot order and must not be rearranged.
     /// </summary>
-    [ComImport, TypeLibType((short) 4288), Guid("ca1010ab-0000-4b0e-8ec8-631eef210b80")]
+    [ComImport, TypeLibType(4288), Guid("ca1010ab-0000-4b0e-8ec8-631eef210b80")]
     public interface IWordRecognitionVariants : IEnumerable
     {
         /// <summary>
@@ -32,7 +32,7 @@ namespace CREngine
         IWordRecognitionVariant Item([In] int Index);
     }
 
-    [ComImport, TypeLibType((short) 4288), Guid("ca1010ac-0000-4b0e-8ec8-631eef210b80")]
+    [ComImport, TypeLibType(4288), Guid("ca1010ac-0000-4b0e-8ec8-631eef210b80")]
     public interface IWords : IEnumerable
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.Interface)]
@@ -56,7 +56,7 @@ namespace CREngine
     /// It has no IDispatch support, so it can only be called through the vtable and cannot be
     /// reached by late binding.
     /// </summary>
-    [ComImport, Guid("ca1010ad-0000-4b0e-8ec8-631eef210b80"), TypeLibType((short) 0x180), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport, Guid("ca1010ad-0000-4b0e-8ec8-631eef210b80"), TypeLibType(0x180), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IWriteStream
     {
         /// <summary>
@@ -66,7 +66,7 @@ namespace CREngine
         void Write([In] byte[] Data);
     }
 
-    [ComImport, Guid("ca1010ae-0000-4b0e-8ec8-631eef210b80"), TypeLibType((short) 4288)]
+    [ComImport, Guid("ca1010ae-0000-4b0e-8ec8-631eef210b80"), TypeLibType(4288)]
     public interface IXLExportParams
     {
         /// <summary>
@@ -93,7 +93,7 @@ namespace CREngine
         void LoadFromXML([In, MarshalAs(UnmanagedType.BStr)] string Path);
     }
 
-    [ComImport, Guid("ca1010af-0000-4b0e-8ec8-631eef210b80"), TypeLibType((short) 4288)]
+    [ComImport, Guid("ca1010af-0000-4b0e-8ec8-631eef210b80"), TypeLibType(4288)]
     public interface IXMLExportParams
     {
         /// <summary>
@@ -120,7 +120,7 @@ namespace CREngine
         void LoadFromXML([In, MarshalAs(UnmanagedType.BStr)] string Path);
     }
 
-    [ComImport, Guid("ca1010b0-0000-4b0e-8ec8-631eef210b80"), TypeLibType((short) 4288)]
+    [ComImport, Guid("ca1010b0-0000-4b0e-8ec8-631eef210b80"), TypeLibType(4288)]
     public interface IXPSExportParams
     {
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -241,7 +241,7 @@ namespace CREngine
     /// <summary>
     /// TypeLibType 2 is FCanCreate, so this class can be instantiated directly with new.
     /// </summary>
-    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("ca102011-0000-4b0e-8ec8-631eef210b80"), TypeLibType((short) 2)]
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("ca102011-0000-4b0e-8ec8-631eef210b80"), TypeLibType(2)]
     public class InprocLoaderClass : IEngineLoader, InprocLoader
     {
         /// <summary>

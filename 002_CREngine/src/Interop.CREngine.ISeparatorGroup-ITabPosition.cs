@@ -10,7 +10,7 @@ namespace CREngine {
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("CA10108D-0000-4B0E-8EC8-631EEF210B80")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     public interface ISeparatorGroup : IBlock {
 
         /// <summary>
@@ -256,7 +256,7 @@ namespace CREngine {
     /// and 2 are not declared in this interface, so the DispIds must stay exactly as shown.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA1010C8-0000-4B0E-8EC8-631EEF210B80")]
     public interface ISortingBlocksParams {
 
@@ -303,7 +303,7 @@ namespace CREngine {
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("CA10108E-0000-4B0E-8EC8-631EEF210B80")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     public interface ISplitRegion {
 
         /// <summary>
@@ -346,7 +346,7 @@ namespace CREngine {
     /// below is the slot that the COM proxy actually calls.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA10108F-0000-4B0E-8EC8-631EEF210B80")]
     public interface ISplitRegions : IEnumerable {
 
@@ -403,7 +403,7 @@ namespace CREngine {
     /// declares exactly those slots.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA101090-0000-4B0E-8EC8-631EEF210B80")]
     public interface IStandardDictionaryDescription : IDictionaryDescription {
 
@@ -434,7 +434,7 @@ namespace CREngine {
 
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("CA101091-0000-4B0E-8EC8-631EEF210B80")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     public interface IStringsCollection : IEnumerable {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -523,7 +523,7 @@ namespace CREngine {
     /// are not declared here. These persistence methods must keep their DispIds and their order.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA101092-0000-4B0E-8EC8-631EEF210B80")]
     public interface ISynthesisParamsForDocument {
 
@@ -558,7 +558,7 @@ namespace CREngine {
     /// Keep the DispIds and the order unchanged.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CA101093-0000-4B0E-8EC8-631EEF210B80")]
     public interface ISynthesisParamsForPage {
 
@@ -590,7 +590,7 @@ namespace CREngine {
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("CA10109B-0000-4B0E-8EC8-631EEF210B80")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     public interface ITabPosition {
 
         [System.Runtime.InteropServices.DispIdAttribute(1)]
