@@ -204,8 +204,6 @@ namespace USE55.Controls
 
         /// <summary>
         /// Recomputes the view size, decides which bars are needed and sets their ranges.
-        /// scrollheight holds the zoomed canvas width and drives the horizontal bar; scrollWidth
-        /// holds the zoomed height.
         /// </summary>
         void DisplayScrollbars()
         {
@@ -215,13 +213,13 @@ namespace USE55.Controls
             // A zero-size control has nothing to lay out.
             if (viewRectWidth == 0 && viewRectHeight == 0) return;
 
-            float scrollheight = canvasSize.Width * zoom;
-            float scrollWidth = canvasSize.Height * zoom;
+            float scrollWidth = canvasSize.Width * zoom;
+            float scrollHeight = canvasSize.Height * zoom;
 
             // The horizontal bar is needed if the image is wider than the control. It is also
             // needed if the image is wider than the space left beside a vertical bar that is
             // needed too.
-            if (scrollheight > this.Width || (scrollheight > this.Width - vScrollBar.Width && scrollWidth > this.Height))
+            if (scrollWidth > this.Width || (scrollWidth > this.Width - vScrollBar.Width && scrollHeight > this.Height))
             {
                 hScrollBar.Visible = true;
                 viewRectHeight = this.Height - hScrollBar.Height;
@@ -236,7 +234,7 @@ namespace USE55.Controls
 
             }
 
-            if (scrollWidth > Height || (scrollWidth > this.Height - hScrollBar.Height && scrollheight > this.Width))
+            if (scrollHeight > Height || (scrollHeight > this.Height - hScrollBar.Height && scrollWidth > this.Width))
             {
                 vScrollBar.Visible = true;
                 viewRectWidth = this.Width - vScrollBar.Width;
@@ -255,7 +253,7 @@ namespace USE55.Controls
                 hScrollBar.Location = new Point(0, this.Height - hScrollBar.Height);
                 hScrollBar.Width = viewRectWidth;
                 hScrollBar.Minimum = 0;
-                hScrollBar.Maximum = (int)scrollheight;
+                hScrollBar.Maximum = (int)scrollWidth;
                 hScrollBar.LargeChange = viewRectWidth;
                 hScrollBar.SmallChange = viewRectWidth / 10;
                 // Pulls the value back when the range shrinks, for example after zooming out.
@@ -267,7 +265,7 @@ namespace USE55.Controls
                 vScrollBar.Location = new Point(this.Width - vScrollBar.Width, 0);
                 vScrollBar.Height = viewRectHeight;
                 vScrollBar.Minimum = 0;
-                vScrollBar.Maximum = (int)scrollWidth;
+                vScrollBar.Maximum = (int)scrollHeight;
                 vScrollBar.LargeChange = viewRectHeight;
                 vScrollBar.SmallChange = viewRectHeight / 10;
                 if (vScrollBar.Value > vScrollBar.Maximum - vScrollBar.LargeChange) vScrollBar.Value = vScrollBar.Maximum - vScrollBar.LargeChange;

@@ -64,14 +64,14 @@ namespace USE55.Controls
             // Hours are folded into minutes, e.g. 1 h 5 min 7 s shows as "65:07".
             this.lblTimePass.Text = (ts.Hours * 60 + ts.Minutes).ToString("0#") + ":" + ts.Seconds.ToString("0#");
 
-            int passedSecones = ((ts.Hours * 60) + ts.Minutes) * 60 + ts.Seconds;
+            int passedSeconds = ((ts.Hours * 60) + ts.Minutes) * 60 + ts.Seconds;
 
             // No estimate until the first step, which also avoids dividing by zero.
             if (this.prbarMain.Value > this.prbarMain.Minimum)
             {
                 // Remaining time assumes a constant rate. Example: Minimum 0, Maximum 100, Value 25,
                 // 60 s elapsed gives 100*60/25 - 60 = 180 s, shown as "03:00".
-                long remainSeconds = (long)(this.prbarMain.Maximum - this.prbarMain.Minimum) * passedSecones / (this.prbarMain.Value - this.prbarMain.Minimum) - passedSecones;
+                long remainSeconds = (long)(this.prbarMain.Maximum - this.prbarMain.Minimum) * passedSeconds / (this.prbarMain.Value - this.prbarMain.Minimum) - passedSeconds;
                 long minutes = remainSeconds / 60;
                 long seconds = remainSeconds - minutes * 60;
                 this.lblTimeLeft.Text = minutes.ToString("0#") + ":" + seconds.ToString("0#");
