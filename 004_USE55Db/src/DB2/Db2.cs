@@ -268,7 +268,7 @@ namespace USE55.Db.DB2 {
 		string VolumeVersionInfo { get; }
 	}
 	/// <summary>
-	/// These are read-only members only. No implementing class appears in these mappings.
+	/// These are read-only members only.
 	/// </summary>
 	public interface IDb2Exams {
 		int ID { get; }

@@ -52,8 +52,7 @@ public class ErbdHumanTest
     [Column] public int     LicenseCondition                        { get; set; }
     [Column] public int     ReplicationCondition                    { get; set; }
     /// <summary>
-    /// The ten Reserve columns are mapped as plain strings; none of the shown code gives them a
-    /// meaning.
+    /// The ten Reserve columns are mapped as plain strings.
     /// </summary>
     [Column] public string  Reserve01                               { get; set; }
     [Column] public string  Reserve02                               { get; set; }

@@ -11,11 +11,8 @@ namespace USE55.Db.Erbd
         [PrimaryKey]
         public System.Guid SchoolId { get; set; }
 
-        /// <summary>
-        /// Region column mapped to a property spelled Rregion; queries must use this name.
-        /// </summary>
         [Column("REGION")]
-        public int Rregion { get; set; }
+        public int Region { get; set; }
 
         [Column]
         public System.Guid GovernmentId { get; set; }
@@ -35,11 +32,8 @@ namespace USE55.Db.Erbd
         [Column("AreaFK")]
         public int AreaFk { get; set; }
 
-        /// <summary>
-        /// Property name TownTypeF maps to TownTypeFK.
-        /// </summary>
         [Column("TownTypeFK")]
-        public int TownTypeF { get; set; }
+        public int TownTypeFk { get; set; }
 
         [Column]
         public string LawAddress { get; set; }
@@ -143,7 +137,7 @@ namespace USE55.Db.Erbd
         public System.DateTime ImportUpdateDate { get; set; }
 
         /// <summary>
-        /// Stored as an int; the code shown gives no meaning to individual values.
+        /// Stored as an int.
         /// </summary>
         [Column]
         public int SchoolFlags { get; set; }
