@@ -42,7 +42,7 @@ namespace RemoteScanning.Tests
             Assert.Equal((int)BlankTypes1.R, (int)aud.BlanksR.BlankType);
             Assert.Equal((int)BlankTypes1.N2, (int)aud.BlanksN2.BlankType);
             Assert.Equal((int)BlankTypes1.F, (int)loaded.BlanksF.BlankType);
-            Assert.Equal(BlankTypes.ВедомостьКонтакта, loaded.BlanksVdK.BlankType);
+            Assert.Equal(BlankTypes.VK, loaded.BlanksVdK.BlankType);
             var img = aud.BlanksR.Blanks.Single();
             Assert.Equal(image.Guid, img.Guid);
             Assert.Equal("2037000000000", img.Barcode);
@@ -102,15 +102,15 @@ namespace RemoteScanning.Tests
         [InlineData(BlankTypes.ОтветыБ1, "1")]
         [InlineData(BlankTypes.ОтветыБ2, "2")]
         [InlineData(BlankTypes.Регистрация, "R")]
-        [InlineData(BlankTypes.BlankNew, "RA")]
-        [InlineData(BlankTypes.ВедомостьАпелляционногоЗаседания, "A")]
-        [InlineData(BlankTypes.ВедомостьВидео, "V")]
-        [InlineData(BlankTypes.ВедомостьАудио, "VA")]
-        [InlineData(BlankTypes.ВедомостьКонтакта, "VK")]
+        [InlineData(BlankTypes.RA, "RA")]
+        [InlineData(BlankTypes.A, "A")]
+        [InlineData(BlankTypes.V, "V")]
+        [InlineData(BlankTypes.VA, "VA")]
+        [InlineData(BlankTypes.VK, "VK")]
         [InlineData(BlankTypes.F, "F")]
         [InlineData(BlankTypes.Сочинение, "RZ")]
         [InlineData(BlankTypes.Собеседование, "Sob")]
-        [InlineData(BlankTypes.ВедАпеляции, "F1204")]
+        [InlineData(BlankTypes.F1204, "F1204")]
         public void TrbCreator_FileNameSuffixByGroup(BlankTypes group, string suffix)
         {
             Assert.Equal("OGE_0001_7777_28.05.2026_01_" + suffix, TrbCreator.CreateFileName(TestTypes.OGE, 1, "", "2026-05-28", 1, 7777, group));

@@ -17,18 +17,18 @@ namespace RemoteScanning.Package
     {
         public List<StationAuditorum> Auditorums { get; set; } = new List<StationAuditorum>();
 
-        public ImagesCollection BlanksVd { get; set; } = new ImagesCollection(BlankTypes.ВедомостьВидео);
+        public ImagesCollection BlanksVd { get; set; } = new ImagesCollection(BlankTypes.V);
 
-        public ImagesCollection BlanksVdA { get; set; } = new ImagesCollection(BlankTypes.ВедомостьАудио);
-        public ImagesCollection BlanksVdK { get; set; } = new ImagesCollection(BlankTypes.ВедомостьКонтакта);
+        public ImagesCollection BlanksVdA { get; set; } = new ImagesCollection(BlankTypes.VA);
+        public ImagesCollection BlanksVdK { get; set; } = new ImagesCollection(BlankTypes.VK);
 
         /// <summary>
         /// ф.1204
         /// </summary>
-        public ImagesCollection BlanksF1204 { get; set; } = new ImagesCollection(BlankTypes.ВедАпеляции);
+        public ImagesCollection BlanksF1204 { get; set; } = new ImagesCollection(BlankTypes.F1204);
 
 
-        public ImagesCollection BlanksAct { get; set; } = new ImagesCollection(BlankTypes.ВедомостьАпелляционногоЗаседания);
+        public ImagesCollection BlanksAct { get; set; } = new ImagesCollection(BlankTypes.A);
 
 
         public ImagesCollection BlanksF { get; set; } = new ImagesCollection(BlankTypes.F);
@@ -179,8 +179,7 @@ namespace RemoteScanning.Package
 
         /// <summary>
         /// True only when at least one station-level group has sheets and every non-empty group has
-        /// its flag set. The allExported variable holds true when some non-empty group is still
-        /// unflagged. Room export state is not included.
+        /// its flag set. Room export state is not included.
         /// </summary>
         public bool Exported
         {
@@ -191,34 +190,34 @@ namespace RemoteScanning.Package
                     return false;
                 }
 
-                bool allExported = false;
+                bool anyUnexported = false;
                 if (BlanksVd.Blanks.Count > 0 && !BlanksVdExported)
                 {
-                    allExported = true;
+                    anyUnexported = true;
                 }
                 if (BlanksVdA.Blanks.Count > 0 && !BlanksVdAExported)
                 {
-                    allExported = true;
+                    anyUnexported = true;
                 }
                 if (BlanksVdK.Blanks.Count > 0 && !BlanksVdKExported)
                 {
-                    allExported = true;
+                    anyUnexported = true;
                 }
                 if (BlanksF1204.Blanks.Count > 0 && !BlanksF1204Exported)
                 {
-                    allExported = true;
+                    anyUnexported = true;
                 }
                 if (BlanksAct.Blanks.Count > 0 && !BlanksActExported)
                 {
-                    allExported = true;
+                    anyUnexported = true;
                 }
                 if (BlanksF.Blanks.Count > 0 && !BlanksFExported)
                 {
-                    allExported = true;
+                    anyUnexported = true;
                 }
 
 
-                if (allExported)
+                if (anyUnexported)
                 {
                     return false;
                 }

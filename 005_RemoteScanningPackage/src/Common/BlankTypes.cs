@@ -4,8 +4,8 @@ namespace RemoteScanning.Common
     /// Blank types of groups (ImagesCollection) and of pages (ScannedImage). data.json keeps them
     /// as numbers: the first nine follow RemoteScanning.BlankTypes1 (N1, N2, R, D, V, VA, A, RA,
     /// F, the file suffixes of TrbCreator), so a group type is also its file-name suffix. The
-    /// screens, the recognizers and the archive writer name the same blank in several ways; each
-    /// name shares the value of the blank it stands for.
+    /// screens and the recognizers name the same blank in several ways; each name shares the
+    /// value of the blank it stands for.
     /// </summary>
     public enum BlankTypes
     {
@@ -56,32 +56,13 @@ namespace RemoteScanning.Common
         ОтветыБ1 = N1,
         ОтветыБ2 = N2,
         Регистрация = R,
-        ВедомостьВидео = V,
-        ВедомостьАудио = VA,
-        ВедомостьАпелляционногоЗаседания = A,
-        ВедомостьКонтакта = VK,
-        ВедАпеляции = F1204,
         Сочинение = RZ,
         Собеседование = Sob,
-        BlanksIt = N1,
-        BlanksLab = N2,
+        BlanksN1 = N1,
+        BlanksN2 = N2,
         BlanksR = R,
         BlanksSoch = RZ,
         BlanksSobes = Sob,
-
-        // File-name suffixes (TrbCreator)
-        BlankOneOne = N1,
-        BlankNewOne = N2,
-        BlankTwo = R,
-        BlankSokr = V,
-        BlankSokrAdditional = VA,
-        BlankOneThree = A,
-        BlankNew = RA,
-        BlankOneAttestation = F,
-        BlankSokrCriteria = VK,
-        BlankOneAttestation1204 = F1204,
-        BlankTwoZ = RZ,
-        BlankThree = Sob,
 
         // Page types of the screens
         N2Dop = D,

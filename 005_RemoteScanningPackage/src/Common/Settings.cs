@@ -70,13 +70,13 @@ namespace RemoteScanning.Common
         /// Accusative: "выберите аудиторию".
         /// </summary>
         [JsonIgnore]
-        public string AuditoriumTextOnLastTestType1 { get { return IsCabinet ? "кабинет" : "аудиторию"; } }
+        public string AuditoriumTextOnLastTestTypeAccusative { get { return IsCabinet ? "кабинет" : "аудиторию"; } }
 
         /// <summary>
         /// Genitive: "номер аудитории".
         /// </summary>
         [JsonIgnore]
-        public string AuditoriumTextOnLastTestType2 { get { return IsCabinet ? "кабинета" : "аудитории"; } }
+        public string AuditoriumTextOnLastTestTypeGenitive { get { return IsCabinet ? "кабинета" : "аудитории"; } }
 
         /// <summary>
         /// Title of a new auditorium; it is also the last item of the auditorium lists, so it is at

@@ -30,7 +30,7 @@ namespace RemoteScanning {
                 InitializeComponent();
                 _stationPackages = stationPackages;
                 Text = AppContext.Settings.AuditoriumTextNewOnLastTestType;
-                label1.Text = string.Format("Введите номер {0}:", AppContext.Settings.AuditoriumTextOnLastTestType2.ToLower());
+                label1.Text = string.Format("Введите номер {0}:", AppContext.Settings.AuditoriumTextOnLastTestTypeGenitive.ToLower());
                 lblStationText.Text = "Выберите " + AppContext.Settings.StationTextOnLastTestType + ":";
                 int index = 0;
                 // Items are added in list order, so index matches the combo position; if no
@@ -82,15 +82,15 @@ namespace RemoteScanning {
         public static string CheckData(string auditoriumCodeStr, string participantsCountStr, StationPackage stationPakage) {
             int code;
             if (string.IsNullOrEmpty(auditoriumCodeStr)) {
-                return string.Format("Введите код {0}.", AppContext.Settings.AuditoriumTextOnLastTestType2.ToLower());
+                return string.Format("Введите код {0}.", AppContext.Settings.AuditoriumTextOnLastTestTypeGenitive.ToLower());
             }
             // The length check runs before parsing, so "12345" fails as too long, while "-123"
             // passes both checks.
             if (auditoriumCodeStr.Length > 4) {
-                return string.Format("Код {0} должен быть не более 4 символов.", AppContext.Settings.AuditoriumTextOnLastTestType2.ToLower());
+                return string.Format("Код {0} должен быть не более 4 символов.", AppContext.Settings.AuditoriumTextOnLastTestTypeGenitive.ToLower());
             }
             if (!int.TryParse(auditoriumCodeStr, out code)) {
-                return string.Format("Нечисловое значение кода {0}.", AppContext.Settings.AuditoriumTextOnLastTestType2.ToLower());
+                return string.Format("Нечисловое значение кода {0}.", AppContext.Settings.AuditoriumTextOnLastTestTypeGenitive.ToLower());
             }
             // Duplicates are checked only within the given package's rooms, so a site must be
             // chosen first.
@@ -98,7 +98,7 @@ namespace RemoteScanning {
                 return "Выберите " + AppContext.Settings.StationTextOnLastTestType + ".";
             }
             if (stationPakage.Auditorums.Find(x => x.Code == code) != null) {
-                return string.Format("Такой код {0} уже существует.", AppContext.Settings.AuditoriumTextOnLastTestType2.ToLower());
+                return string.Format("Такой код {0} уже существует.", AppContext.Settings.AuditoriumTextOnLastTestTypeGenitive.ToLower());
             }
             if (string.IsNullOrEmpty(participantsCountStr)) {
                 return "Введите количество участников.";

@@ -803,7 +803,7 @@ namespace RemoteScanning
         {
             if (tlMain.Nodes.Count == 0)
             {
-                MsgBoxExcl.Show("Для выполнения процесса сканирования необходимо добавить " + AppContext.Settings.StationTextOnLastTestType + " и " + AppContext.Settings.AuditoriumTextOnLastTestType1 + ".");
+                MsgBoxExcl.Show("Для выполнения процесса сканирования необходимо добавить " + AppContext.Settings.StationTextOnLastTestType + " и " + AppContext.Settings.AuditoriumTextOnLastTestTypeAccusative + ".");
                 return;
             }
 
@@ -1399,7 +1399,7 @@ namespace RemoteScanning
         {
             if (tlMain.Nodes.Count == 0)
             {
-                MsgBoxExcl.Show("Для добавления " + AppContext.Settings.AuditoriumTextOnLastTestType2.ToLower() + " необходимо добавить " + AppContext.Settings.StationTextOnLastTestType + ". " +
+                MsgBoxExcl.Show("Для добавления " + AppContext.Settings.AuditoriumTextOnLastTestTypeGenitive.ToLower() + " необходимо добавить " + AppContext.Settings.StationTextOnLastTestType + ". " +
                     "Для этого выберите пункт меню Добавить -> Добавить " + AppContext.Settings.StationTextOnLastTestType + ".");
                 return;
             }

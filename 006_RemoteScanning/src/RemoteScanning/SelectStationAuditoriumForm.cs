@@ -31,9 +31,9 @@ namespace RemoteScanning {
 		protected override void OnLoad(EventArgs e) {
 			base.OnLoad(e);
 			if (_forAuditorium) {
-				Text = "Выбор " + AppContext.Settings.AuditoriumTextOnLastTestType2.ToLower();
+				Text = "Выбор " + AppContext.Settings.AuditoriumTextOnLastTestTypeGenitive.ToLower();
 				lblAuditoriumText.Text = AppContext.Settings.AuditoriumTextOnLastTestType + ":";
-				_auditoriumCodeNotSelectedMessage = "Выберите " + AppContext.Settings.AuditoriumTextOnLastTestType1.ToLower();
+				_auditoriumCodeNotSelectedMessage = "Выберите " + AppContext.Settings.AuditoriumTextOnLastTestTypeAccusative.ToLower();
 			} else {
 				lblAuditoriumText.Visible = false;
 				cmbAuditoriums.Visible = false;

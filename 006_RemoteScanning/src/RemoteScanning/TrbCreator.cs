@@ -48,40 +48,40 @@ namespace RemoteScanning {
 			// becomes "05".
 			name = name + "_" + auditoriumCode.ToString("0###") + "_" + correctExamDate + "_" + subjectCode.ToString("0#") + "_";
 			switch (blankType) {
-			case BlankTypes.BlankOneOne:
+			case BlankTypes.N1:
 				name += "1";
 				break;
-			case BlankTypes.BlankNewOne:
+			case BlankTypes.N2:
 				name += "2";
 				break;
-			case BlankTypes.BlankTwo:
+			case BlankTypes.R:
 				name += "R";
 				break;
-			case BlankTypes.BlankNew:
+			case BlankTypes.RA:
 				name += "RA";
 				break;
-			case BlankTypes.BlankOneThree:
+			case BlankTypes.A:
 				name += "A";
 				break;
-			case BlankTypes.BlankSokr:
+			case BlankTypes.V:
 				name += "V";
 				break;
-			case BlankTypes.BlankSokrAdditional:
+			case BlankTypes.VA:
 				name += "VA";
 				break;
-			case BlankTypes.BlankSokrCriteria:
+			case BlankTypes.VK:
 				name += "VK";
 				break;
-			case BlankTypes.BlankOneAttestation:
+			case BlankTypes.F:
 				name += "F";
 				break;
-			case BlankTypes.BlankTwoZ:
+			case BlankTypes.RZ:
 				name += "RZ";
 				break;
-			case BlankTypes.BlankThree:
+			case BlankTypes.Sob:
 				name += "Sob";
 				break;
-			case BlankTypes.BlankOneAttestation1204:
+			case BlankTypes.F1204:
 				name += "F1204";
 				break;
 			default:

@@ -166,8 +166,8 @@ namespace RemoteScanning
                 if (p.Images.BlankType == BlankTypes.BlanksR
                     || p.Images.BlankType == BlankTypes.BlanksSoch
                     || p.Images.BlankType == BlankTypes.BlanksSobes
-                    || p.Images.BlankType == BlankTypes.BlanksIt
-                    || p.Images.BlankType == BlankTypes.BlanksLab)
+                    || p.Images.BlankType == BlankTypes.BlanksN1
+                    || p.Images.BlankType == BlankTypes.BlanksN2)
                     imageList.Add(p.Package.GetAuditoriumImagePath(p.Auditorium, si));
                 else
                     imageList.Add(p.Package.GetVdImagePath(si));
