@@ -592,10 +592,10 @@ namespace RemoteScanning
                 return;
 
             //Проверка первых бланков
-            var firstImg = (TreeListImageObject)_bsochNode.Nodes[0].Tag;
-            if (firstImg.ScannedImage.BlankType != BlankTypes.SP) //первой всегда идет бланк регистрации
+            var imgObj = (TreeListImageObject)_bsochNode.Nodes[0].Tag;
+            if (imgObj.ScannedImage.BlankType != BlankTypes.SP) //первой всегда идет бланк регистрации
             {
-                var error = new ErrorItem() { PageNumber = firstImg.Number, BlankTypeText = _bsochNode.GetDisplayText(TlColMain), Text = "Среди бланков сочинений первой страницей идет " + firstImg.Text + "." };
+                var error = new ErrorItem() { PageNumber = imgObj.Number, BlankTypeText = _bsochNode.GetDisplayText(TlColMain), Text = "Среди бланков сочинений первой страницей идет " + imgObj.Text + "." };
                 errors.Add(error);
                 // Stops the other checks for this group, since they all assume the group starts
                 // with an SP page.
@@ -612,10 +612,10 @@ namespace RemoteScanning
             }
 
             var i = 0;
-            firstImg = (TreeListImageObject)_bsochNode.Nodes[1].Tag;
+            imgObj = (TreeListImageObject)_bsochNode.Nodes[1].Tag;
             // Whether the whole group is double-sided is decided only from the second page: if it
             // is a T, every page is expected to come in front/back pairs.
-            bool isDoubleSide = firstImg.ScannedImage.BlankType == BlankTypes.T;
+            bool isDoubleSide = imgObj.ScannedImage.BlankType == BlankTypes.T;
             if (isDoubleSide)
             {
                 // A pair layout needs an even page count. When the count is odd, the pair walk is
@@ -633,26 +633,26 @@ namespace RemoteScanning
                     var lastType = BlankTypes.T;
                     for (int index = 0; index < _bsochNode.Nodes.Count; index++)
                     {
-                        firstImg = (TreeListImageObject)_bsochNode.Nodes[index].Tag;
+                        imgObj = (TreeListImageObject)_bsochNode.Nodes[index].Tag;
                         if (lastType == BlankTypes.T) //лицевая сторона бланка
                         {
-                            if (firstImg.ScannedImage.BlankType == BlankTypes.T)
+                            if (imgObj.ScannedImage.BlankType == BlankTypes.T)
                             {
-                                var error = new ErrorItem() { PageNumber = firstImg.Number, BlankTypeText = _bsochNode.GetDisplayText(TlColMain), Text = "Оборотная сторона бланка без лицевой." };
+                                var error = new ErrorItem() { PageNumber = imgObj.Number, BlankTypeText = _bsochNode.GetDisplayText(TlColMain), Text = "Оборотная сторона бланка без лицевой." };
                                 errors.Add(error);
                             }
                         }
                         else //оборотная сторона бланка
                         {
-                            if (firstImg.ScannedImage.BlankType != BlankTypes.T)
+                            if (imgObj.ScannedImage.BlankType != BlankTypes.T)
                             {
                                 // Number - 1 points the error at the front page that is missing
                                 // its back side.
-                                var error = new ErrorItem() { PageNumber = firstImg.Number - 1, BlankTypeText = _bsochNode.GetDisplayText(TlColMain), Text = "За бланком должна следовать его оборотная сторона." };
+                                var error = new ErrorItem() { PageNumber = imgObj.Number - 1, BlankTypeText = _bsochNode.GetDisplayText(TlColMain), Text = "За бланком должна следовать его оборотная сторона." };
                                 errors.Add(error);
                             }
                         }
-                        lastType = firstImg.ScannedImage.BlankType;
+                        lastType = imgObj.ScannedImage.BlankType;
                     }
                 }
             }
@@ -661,14 +661,14 @@ namespace RemoteScanning
                 i = 0;
                 foreach (TreeListNode node in _bsochNode.Nodes)
                 {
-                    firstImg = (TreeListImageObject)node.Tag;
-                    if (firstImg.ScannedImage.BlankType == BlankTypes.T)
+                    imgObj = (TreeListImageObject)node.Tag;
+                    if (imgObj.ScannedImage.BlankType == BlankTypes.T)
                     {
                         // Index 0 is always SP here, because a T first page returns earlier, so i
                         // - 1 is at least 0 whenever a T is met. The error is reported on the page
                         // before the back side.
-                        firstImg = (TreeListImageObject)_bsochNode.Nodes[i - 1].Tag;
-                        var error = new ErrorItem() { PageNumber = firstImg.Number, BlankTypeText = _bsochNode.GetDisplayText(TlColMain), Text = "За бланком идет его оборотная сторона." };
+                        imgObj = (TreeListImageObject)_bsochNode.Nodes[i - 1].Tag;
+                        var error = new ErrorItem() { PageNumber = imgObj.Number, BlankTypeText = _bsochNode.GetDisplayText(TlColMain), Text = "За бланком идет его оборотная сторона." };
                         errors.Add(error);
                     }
                     i++;
@@ -678,8 +678,8 @@ namespace RemoteScanning
             i = 0;
             foreach (TreeListNode node in _bsochNode.Nodes)
             {
-                firstImg = (TreeListImageObject)node.Tag;
-                if (firstImg.ScannedImage.BlankType == BlankTypes.SP) //за бланком регистации должен идти бланк записи
+                imgObj = (TreeListImageObject)node.Tag;
+                if (imgObj.ScannedImage.BlankType == BlankTypes.SP) //за бланком регистации должен идти бланк записи
                 {
                     // In double-sided mode the SP's own back side sits at i + 1, so the Z is
                     // expected at i + 2. For example, SP at 0 and T at 1 means Z at 2. If the
@@ -687,7 +687,7 @@ namespace RemoteScanning
                     var nextImgIndex = i + (isDoubleSide ? 2 : 1);
                     if (_bsochNode.Nodes.Count <= nextImgIndex || ((TreeListImageObject)_bsochNode.Nodes[nextImgIndex].Tag).ScannedImage.BlankType != BlankTypes.Z)
                     {
-                        var error = new ErrorItem() { PageNumber = firstImg.Number, BlankTypeText = _bsochNode.GetDisplayText(TlColMain), Text = "За бланком регистации должен следовать бланк записи." };
+                        var error = new ErrorItem() { PageNumber = imgObj.Number, BlankTypeText = _bsochNode.GetDisplayText(TlColMain), Text = "За бланком регистации должен следовать бланк записи." };
                         errors.Add(error);
                     }
                 }
@@ -697,19 +697,19 @@ namespace RemoteScanning
             i = 0;
             foreach (TreeListNode node in _bsochNode.Nodes)
             {
-                firstImg = (TreeListImageObject)node.Tag;
-                if (firstImg.ScannedImage.BlankType == BlankTypes.Z)
+                imgObj = (TreeListImageObject)node.Tag;
+                if (imgObj.ScannedImage.BlankType == BlankTypes.Z)
                 {
                     // Only Z pages whose barcode contains one of these two substrings must be
                     // followed by a back side. A null barcode yields null, which fails the "==
                     // true" test, so the page is skipped.
-                    if ((firstImg.ScannedImage.Barcode?.Contains("10032") == true || firstImg.ScannedImage.Barcode?.Contains("10034") == true))
+                    if ((imgObj.ScannedImage.Barcode?.Contains("10032") == true || imgObj.ScannedImage.Barcode?.Contains("10034") == true))
                     {
                         // Checks the very next page, not the one two ahead, because a back side
                         // belongs directly after its front.
                         if (_bsochNode.Nodes.Count <= i + 1 || ((TreeListImageObject)_bsochNode.Nodes[i + 1].Tag).ScannedImage.BlankType != BlankTypes.T)
                         {
-                            var error = new ErrorItem() { PageNumber = firstImg.Number, BlankTypeText = _bsochNode.GetDisplayText(TlColMain), Text = "За двусторонним бланком записи должна следовать оборотная сторона." };
+                            var error = new ErrorItem() { PageNumber = imgObj.Number, BlankTypeText = _bsochNode.GetDisplayText(TlColMain), Text = "За двусторонним бланком записи должна следовать оборотная сторона." };
                             errors.Add(error);
                         }
                     }
@@ -756,11 +756,11 @@ namespace RemoteScanning
                 return;
 
             //Проверка первых бланков
-            var firstImg = (TreeListImageObject)_bo2Node.Nodes[0].Tag;
+            var imgObj = (TreeListImageObject)_bo2Node.Nodes[0].Tag;
             // A group may start with either the plain N2 form or sheet 1 of the split form.
-            if (firstImg.ScannedImage.BlankType != BlankTypes.N2 && firstImg.ScannedImage.BlankType != BlankTypes.N2L1)
+            if (imgObj.ScannedImage.BlankType != BlankTypes.N2 && imgObj.ScannedImage.BlankType != BlankTypes.N2L1)
             {
-                var error = new ErrorItem() { PageNumber = firstImg.Number, BlankTypeText = _bo2Node.GetDisplayText(TlColMain), Text = "Среди бланков ответов № 2 первой страницей идет " + firstImg.Text + "." };
+                var error = new ErrorItem() { PageNumber = imgObj.Number, BlankTypeText = _bo2Node.GetDisplayText(TlColMain), Text = "Среди бланков ответов № 2 первой страницей идет " + imgObj.Text + "." };
                 errors.Add(error);
                 return;
             } 
@@ -780,8 +780,8 @@ namespace RemoteScanning
 
             // Same rule as for the essay group: the second page alone decides whether N2 pages are
             // expected in front/back pairs.
-            firstImg = (TreeListImageObject)_bo2Node.Nodes[1].Tag;
-            bool isDoubleSide = firstImg.ScannedImage.BlankType == BlankTypes.T;
+            imgObj = (TreeListImageObject)_bo2Node.Nodes[1].Tag;
+            bool isDoubleSide = imgObj.ScannedImage.BlankType == BlankTypes.T;
             if (isDoubleSide)
             {
                 if (_bo2Node.Nodes.Count % 2 == 1)
@@ -794,24 +794,24 @@ namespace RemoteScanning
                     var lastType = BlankTypes.T;
                     for (int index = 0; index < _bo2Node.Nodes.Count; index++)
                     {
-                        firstImg = (TreeListImageObject)_bo2Node.Nodes[index].Tag;
+                        imgObj = (TreeListImageObject)_bo2Node.Nodes[index].Tag;
                         if (lastType == BlankTypes.T) //лицевая сторона бланка
                         {
-                            if (firstImg.ScannedImage.BlankType == BlankTypes.T)
+                            if (imgObj.ScannedImage.BlankType == BlankTypes.T)
                             {
-                                var error = new ErrorItem() { PageNumber = firstImg.Number, BlankTypeText = _bo2Node.GetDisplayText(TlColMain), Text = "Оборотная сторона бланка без лицевой." };
+                                var error = new ErrorItem() { PageNumber = imgObj.Number, BlankTypeText = _bo2Node.GetDisplayText(TlColMain), Text = "Оборотная сторона бланка без лицевой." };
                                 errors.Add(error);
                             }
                         }
                         else //оборотная сторона бланка
                         {
-                            if (firstImg.ScannedImage.BlankType != BlankTypes.T)
+                            if (imgObj.ScannedImage.BlankType != BlankTypes.T)
                             {
-                                var error = new ErrorItem() { PageNumber = firstImg.Number - 1, BlankTypeText = _bo2Node.GetDisplayText(TlColMain), Text = "За бланком должна следовать его оборотная сторона." };
+                                var error = new ErrorItem() { PageNumber = imgObj.Number - 1, BlankTypeText = _bo2Node.GetDisplayText(TlColMain), Text = "За бланком должна следовать его оборотная сторона." };
                                 errors.Add(error);
                             }
                         }
-                        lastType = firstImg.ScannedImage.BlankType;
+                        lastType = imgObj.ScannedImage.BlankType;
                     }
                 }
             }
@@ -819,13 +819,13 @@ namespace RemoteScanning
             {
                 foreach (TreeListNode node in _bo2Node.Nodes)
                 {
-                    firstImg = (TreeListImageObject)node.Tag;
+                    imgObj = (TreeListImageObject)node.Tag;
                     // The PrevNode check keeps a T on the first page from being reported. In
                     // practice the first-page check above has already returned for that case.
-                    if (firstImg.ScannedImage.BlankType == BlankTypes.T && node.PrevNode != null)
+                    if (imgObj.ScannedImage.BlankType == BlankTypes.T && node.PrevNode != null)
                     {
-                        firstImg = (TreeListImageObject)node.PrevNode.Tag;
-                        var error = new ErrorItem() { PageNumber = firstImg.Number, BlankTypeText = _bo2Node.GetDisplayText(TlColMain), Text = "За бланком идет его оборотная сторона." };
+                        imgObj = (TreeListImageObject)node.PrevNode.Tag;
+                        var error = new ErrorItem() { PageNumber = imgObj.Number, BlankTypeText = _bo2Node.GetDisplayText(TlColMain), Text = "За бланком идет его оборотная сторона." };
                         errors.Add(error);
                     }
                 }
@@ -863,21 +863,21 @@ namespace RemoteScanning
             TlMain.BeginUnboundLoad();
             foreach (var image in lst)
             {
-                TreeListNode parentNode = null;
+                TreeListNode imageNode = null;
                 if (image.BlankType == BlankTypes.R)
-                    parentNode = AddImageNode(_brNode, image);
+                    imageNode = AddImageNode(_brNode, image);
                 else if (image.BlankType == BlankTypes.N1)
-                    parentNode = AddImageNode(_bo1Node, image);
+                    imageNode = AddImageNode(_bo1Node, image);
                 else if (image.BlankType == BlankTypes.N2 || image.BlankType == BlankTypes.N2L1 || image.BlankType == BlankTypes.N2L2)
-                    parentNode = AddImageNode(_bo2Node, image);
+                    imageNode = AddImageNode(_bo2Node, image);
                 else if (image.BlankType == BlankTypes.N2Dop)
-                    parentNode = AddImageNode(_bo2Node, image);
+                    imageNode = AddImageNode(_bo2Node, image);
                 else if (image.BlankType == BlankTypes.SP)
-                    parentNode = AddImageNode(_bsochNode, image);
+                    imageNode = AddImageNode(_bsochNode, image);
                 else if (image.BlankType == BlankTypes.Z)
-                    parentNode = AddImageNode(_bsochNode, image);
+                    imageNode = AddImageNode(_bsochNode, image);
                 else if (image.BlankType == BlankTypes.SS)
-                    parentNode = AddImageNode(_bsobesNode, image);
+                    imageNode = AddImageNode(_bsobesNode, image);
                 else 
                 {
                     // An unrecognised page (typically a back side) is attached to the group of the
@@ -887,28 +887,28 @@ namespace RemoteScanning
                     if (lastScannedImage != null)
                     {
                         if (lastScannedImage.BlankType == BlankTypes.R)
-                            parentNode = AddImageNode(_brNode, image, true);
+                            imageNode = AddImageNode(_brNode, image, true);
                         else if (lastScannedImage.BlankType == BlankTypes.N1)
-                            parentNode = AddImageNode(_bo1Node, image, true);
+                            imageNode = AddImageNode(_bo1Node, image, true);
                         else if (lastScannedImage.BlankType == BlankTypes.N2 || lastScannedImage.BlankType == BlankTypes.N2L1 || lastScannedImage.BlankType == BlankTypes.N2L2)
-                            parentNode = AddImageNode(_bo2Node, image, true);
+                            imageNode = AddImageNode(_bo2Node, image, true);
                         else if (lastScannedImage.BlankType == BlankTypes.N2Dop)
-                            parentNode = AddImageNode(_bo2Node, image, true);
+                            imageNode = AddImageNode(_bo2Node, image, true);
                         else if (lastScannedImage.BlankType == BlankTypes.SP)
-                            parentNode = AddImageNode(_bsochNode, image, true);
+                            imageNode = AddImageNode(_bsochNode, image, true);
                         else if (lastScannedImage.BlankType == BlankTypes.Z)
-                            parentNode = AddImageNode(_bsochNode, image, true);
+                            imageNode = AddImageNode(_bsochNode, image, true);
                         else
-                            parentNode = AddImageNode(_undefNode, image);
+                            imageNode = AddImageNode(_undefNode, image);
                     }
                     else
-                        parentNode = AddImageNode(_undefNode, image);
+                        imageNode = AddImageNode(_undefNode, image);
                 }
                 // Carries over between calls. ShowPackage resets it before each group so that a
                 // back side never attaches to a page from another group.
                 lastScannedImage = image;
-                if (parentNode != null)
-                    result.Add(parentNode);
+                if (imageNode != null)
+                    result.Add(imageNode);
             }
             TlMain.EndUnboundLoad();
             isChaned = true;
@@ -931,20 +931,20 @@ namespace RemoteScanning
 
         private void ChangeViewImageBlankType(BlankTypes blankType, bool isBackSide)
         {
-            TreeListNode parentNode = null;
-            // Types without a matching group leave parentNode null.
+            TreeListNode newParent = null;
+            // Types without a matching group leave newParent null.
             if (blankType == BlankTypes.R) //бланк регистартции
-                parentNode = _brNode;
+                newParent = _brNode;
             else if (blankType == BlankTypes.N1)
-                parentNode = _bo1Node;
+                newParent = _bo1Node;
             else if (blankType == BlankTypes.N2 || blankType == BlankTypes.N2L1 || blankType == BlankTypes.N2L2 || blankType == BlankTypes.N2Dop)
-                parentNode = _bo2Node;
+                newParent = _bo2Node;
             else if (blankType == BlankTypes.SP || blankType == BlankTypes.Z)
-                parentNode = _bsochNode;
+                newParent = _bsochNode;
             else if (blankType == BlankTypes.SS)
-                parentNode = _bsobesNode;
+                newParent = _bsobesNode;
 
-            TreeListNode parent = null;
+            TreeListNode oldParent = null;
             TreeListNode node = null;
             // Finds the tree node of the image currently being viewed. The break only leaves the
             // inner loop, so later groups are still scanned.
@@ -954,7 +954,7 @@ namespace RemoteScanning
                 {
                     if ((((TreeListImageObject)cldNode.Tag).ScannedImage) == viewScannedImage)
                     {
-                        parent = parentNd;
+                        oldParent = parentNd;
                         node = cldNode;
                         break;
                     }
@@ -971,10 +971,10 @@ namespace RemoteScanning
 
             // Moves the node only when its group changes. The node is rebuilt from the same
             // object, and Tag is set again so later casts still find it.
-            if (parentNode != parent)
+            if (newParent != oldParent)
             {
-                parent.Nodes.Remove(node);
-                node = TlMain.AppendNode(obj.Convert(), parentNode);
+                oldParent.Nodes.Remove(node);
+                node = TlMain.AppendNode(obj.Convert(), newParent);
                 node.Tag = obj;
             }
 

@@ -54,8 +54,8 @@ namespace RemoteScanning {
             // With nothing selected, SelectedItem is null and Convert.ToInt32 yields 0, so Find
             // can return null; CheckData then asks for a site.
             int selectedStationCode = Convert.ToInt32(cmbStations.SelectedItem);
-            StationPackage pakage = _stationPackages.Find(x => x.StationCode == selectedStationCode);
-            string errorText = CheckData(txtAuditoriumCode.Text, txtParticipants.Text, pakage);
+            StationPackage package = _stationPackages.Find(x => x.StationCode == selectedStationCode);
+            string errorText = CheckData(txtAuditoriumCode.Text, txtParticipants.Text, package);
             // Any non-empty message blocks closing, so the read-back properties only parse text
             // that passed CheckData.
             if (!string.IsNullOrEmpty(errorText)) {
@@ -79,7 +79,7 @@ namespace RemoteScanning {
         /// Returns the first error message or null when all entries pass; order matters, since the
         /// duplicate check needs a parsed code.
         /// </summary>
-        public static string CheckData(string auditoriumCodeStr, string participantsCountStr, StationPackage stationPakage) {
+        public static string CheckData(string auditoriumCodeStr, string participantsCountStr, StationPackage stationPackage) {
             int code;
             if (string.IsNullOrEmpty(auditoriumCodeStr)) {
                 return string.Format("Введите код {0}.", AppContext.Settings.AuditoriumTextOnLastTestTypeGenitive.ToLower());
@@ -94,10 +94,10 @@ namespace RemoteScanning {
             }
             // Duplicates are checked only within the given package's rooms, so a site must be
             // chosen first.
-            if (stationPakage == null) {
+            if (stationPackage == null) {
                 return "Выберите " + AppContext.Settings.StationTextOnLastTestType + ".";
             }
-            if (stationPakage.Auditorums.Find(x => x.Code == code) != null) {
+            if (stationPackage.Auditorums.Find(x => x.Code == code) != null) {
                 return string.Format("Такой код {0} уже существует.", AppContext.Settings.AuditoriumTextOnLastTestTypeGenitive.ToLower());
             }
             if (string.IsNullOrEmpty(participantsCountStr)) {

@@ -66,7 +66,7 @@ namespace RemoteScanning
             {
                 AppContext.ScanManager.ImageScanned += new ScannedImageEventHandler(ScanManager_ImageScanned);
                 AppContext.ScanManager.ScanCompleted += new EventHandler(ScanManager_ScanCompleted);
-                AppContext.ScanManager.ScanError += new ScanErroredEventHandler(ScanManager_ScanError);
+                AppContext.ScanManager.ScanError += new ScanErrorEventHandler(ScanManager_ScanError);
             }
             catch (Exception ex)
             {
@@ -149,7 +149,7 @@ namespace RemoteScanning
             {
                 var lst = AppContext.BarcodeRecognizer.ProcessFile(AppContext.Settings.LastTestType, filePath);
 
-                ScannedImage node = null;
+                ScannedImage lastImage = null;
 
                 // One file can yield several pages. All of them are queued for the tree, but only
                 // the last one is previewed.
@@ -168,12 +168,12 @@ namespace RemoteScanning
 
                     newScannedImages.Add(scannedImage);
 
-                    node = scannedImage;
+                    lastImage = scannedImage;
                 }
 
-                if (node != null)
+                if (lastImage != null)
                 {
-                    ShowImage(node, false);
+                    ShowImage(lastImage, false);
                 }
 
                 // Only scanner output is deleted once processed. Files picked by the user for
@@ -195,7 +195,7 @@ namespace RemoteScanning
         {
             // The two hidden label rows take 21 px. The tree and image panel move up by that much
             // and grow to fill the space.
-            int d = 21;
+            int hiddenRowsHeight = 21;
 
             lblAuditoriumText.Visible = false;
             lblAuditorium.Visible = false;
@@ -203,13 +203,13 @@ namespace RemoteScanning
             lblParticipantsText.Visible = false;
             lblParticipants.Visible = false;
 
-            grInfo.Height = grInfo.Height - d;
+            grInfo.Height = grInfo.Height - hiddenRowsHeight;
 
-            tlMain.Location = new System.Drawing.Point(tlMain.Location.X, tlMain.Location.Y - d);
-            tlMain.Height = tlMain.Height + d;
+            tlMain.Location = new System.Drawing.Point(tlMain.Location.X, tlMain.Location.Y - hiddenRowsHeight);
+            tlMain.Height = tlMain.Height + hiddenRowsHeight;
 
-            imagePanel.Location = new System.Drawing.Point(imagePanel.Location.X, imagePanel.Location.Y - d);
-            imagePanel.Height = imagePanel.Height + d;
+            imagePanel.Location = new System.Drawing.Point(imagePanel.Location.X, imagePanel.Location.Y - hiddenRowsHeight);
+            imagePanel.Height = imagePanel.Height + hiddenRowsHeight;
         }
 
         private void TlMain_KeyUp(object sender, KeyEventArgs e)
@@ -251,7 +251,7 @@ namespace RemoteScanning
                 // With several nodes selected, deleting is only offered when all of them are pages
                 // (level 1). Mixed or group selections get no actions.
                 int level = -1;
-                bool b = true;
+                bool sameLevel = true;
 
                 foreach (TreeListNode n in tlMain.Selection)
                 {
@@ -262,11 +262,11 @@ namespace RemoteScanning
 
                     if (level != n.Level)
                     {
-                        b = false;
+                        sameLevel = false;
                     }
                 }
 
-                if (level == 1 && b)
+                if (level == 1 && sameLevel)
                 {
                     mnuDeleteBlanks.Enabled = true;
                 }

@@ -194,13 +194,13 @@ namespace RemoteScanning
                 tlColBSobes.Visible = exam.TestType == Consts.TestTypes.Sobes;
 
                 // Вычисление порядка отображения включенных колонок
-                int since = 0;
+                int visibleIndex = 0;
                 foreach (TreeListColumn col in tlMain.Columns)
                 {
                     if (col.Visible)
                     {
-                        col.VisibleIndex = since;
-                        since++;
+                        col.VisibleIndex = visibleIndex;
+                        visibleIndex++;
                     }
                 }
 
@@ -472,7 +472,7 @@ namespace RemoteScanning
                 bool allAuditoriumsExported = true;
                 // Set when at least one room counts as exported. Together with
                 // allAuditoriumsExported it gives three results: "Да", "Частично" and "Нет".
-                bool alSomeAuditoriumsExported = false;
+                bool someAuditoriumsExported = false;
 
                 // Пробегаем аудитории
                 foreach (TreeListNode auditoriumNode in stationNode.Nodes)
@@ -484,11 +484,11 @@ namespace RemoteScanning
                     if (auditorum != null)
                     {
                         // Обновляем бланки регистрации
-                        tlAudObj.BlanksRCount = auditorum.BlanksR.Blanks.Count + auditorum.BlanksSoch.Blanks.Count(x => (int)x.BlankType == 101); // 101 - Бланки РД для ОРЦОИ
+                        tlAudObj.BlanksRCount = auditorum.BlanksR.Blanks.Count + auditorum.BlanksSoch.Blanks.Count(x => x.BlankType == BlankTypes.SP); // Бланки РД для ОРЦОИ
                         auditoriumNode.SetValue(tlColBR, tlAudObj.BlanksRCount);
                         stationObject.BlanksRCount += tlAudObj.BlanksRCount;
                         // Обновляем бланки записи
-                        tlAudObj.BlanksZCount = auditorum.BlanksSoch.Blanks.Count(x => (int)x.BlankType == 102); // 102 - Протоколы ОИ для ОРЦОИ
+                        tlAudObj.BlanksZCount = auditorum.BlanksSoch.Blanks.Count(x => x.BlankType == BlankTypes.Z); // Протоколы ОИ для ОРЦОИ
                         auditoriumNode.SetValue(tlColBZ, tlAudObj.BlanksZCount);
                         stationObject.BlanksZCount += tlAudObj.BlanksZCount;
                         // Обновляем бланки 1
@@ -531,22 +531,22 @@ namespace RemoteScanning
                         if (AppContext.Settings.LastExamAudioAsFtc && auditorum.BlanksRExported)
                         {
                             auditoriumNode.SetValue(tlColExported, "Да");
-                            alSomeAuditoriumsExported = true;
+                            someAuditoriumsExported = true;
                         }
                         else if (AppContext.Settings.LastSubjectIsComputer && auditorum.BlanksRExported)
                         {
                             auditoriumNode.SetValue(tlColExported, "Да");
-                            alSomeAuditoriumsExported = true;
+                            someAuditoriumsExported = true;
                         }
                         else if (AppContext.Settings.LastSubjectIsComputerByFtc && auditorum.BlanksN1Exported)
                         {
                             auditoriumNode.SetValue(tlColExported, "Да");
-                            alSomeAuditoriumsExported = true;
+                            someAuditoriumsExported = true;
                         }
                         else if (auditorum.Exported)
                         {
                             auditoriumNode.SetValue(tlColExported, "Да");
-                            alSomeAuditoriumsExported = true;
+                            someAuditoriumsExported = true;
                         }
                         else
                         {
@@ -596,7 +596,7 @@ namespace RemoteScanning
                         // Экспортированы все ведомости, акты и пр. И все аудитории были экспортированы.
                         stationNode.SetValue(tlColExported, "Да");
                     }
-                    else if (package.Exported || alSomeAuditoriumsExported)
+                    else if (package.Exported || someAuditoriumsExported)
                     {
                         // Экспортированы не все ведомости, акты и пр. Либо не все аудитории были экспортированы.
                         stationNode.SetValue(tlColExported, "Частично");
@@ -612,7 +612,7 @@ namespace RemoteScanning
                     {
                         stationNode.SetValue(tlColExported, "Да");
                     }
-                    else if (alSomeAuditoriumsExported)
+                    else if (someAuditoriumsExported)
                     {
                         stationNode.SetValue(tlColExported, "Частично");
                     }
@@ -627,7 +627,7 @@ namespace RemoteScanning
                     {
                         stationNode.SetValue(tlColExported, "Да");
                     }
-                    else if (alSomeAuditoriumsExported)
+                    else if (someAuditoriumsExported)
                     {
                         stationNode.SetValue(tlColExported, "Частично");
                     }

@@ -52,8 +52,8 @@ namespace RemoteScanning
 
             // The engine is loaded by the first of these calls; without it the reason is shown
             // and the screen stays as it was.
-            btnScan.Click += (s, e) => Run(() => { var scanManager = AppContext.ScanManager; _currentBlanks.StartScanning(); });
-            btnAddImages.Click += (s, e) => Run(() => { var recognizer = AppContext.BarcodeRecognizer; _currentBlanks.AddImages(); });
+            btnScan.Click += (s, e) => Run(() => { _ = AppContext.ScanManager; _currentBlanks.StartScanning(); });
+            btnAddImages.Click += (s, e) => Run(() => { _ = AppContext.BarcodeRecognizer; _currentBlanks.AddImages(); });
             btnScanner.Click += (s, e) => Run(() => { using (var f = new SelectScannnerForm()) f.ShowDialog(this); });
             btnSave.Click += (s, e) => Run(_currentBlanks.TrySave);
             btnClose.Click += (s, e) => Run(_currentBlanks.Close);

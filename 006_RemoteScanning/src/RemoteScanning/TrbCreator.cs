@@ -93,7 +93,7 @@ namespace RemoteScanning {
 		public static void Create(string filePath, List<string> images) {
 			// Any old archive at the target path is removed first, so the new one replaces it.
 			WorkDirectories.SafeDeteleFile(filePath);
-			string path = Path.GetFileNameWithoutExtension(filePath);
+			string baseName = Path.GetFileNameWithoutExtension(filePath);
 			using (ZipFile zip = new ZipFile(Encoding.UTF8)) {
 				if (AppContext.Settings.LastTestType == USE55.Common.Consts.TestTypes.OGE) {
 					zip.Password = "<OGE_ARCHIVE_PASSWORD>";
@@ -116,18 +116,18 @@ namespace RemoteScanning {
 				foreach (string imageFilePath in images) {
 					// Entries take the archive's base name plus a three-digit counter starting at
 					// 1, for example "name_001.tiff", in the order the images are given.
-					string imageNname = path + "_" + (++num).ToString("0##") + ".tiff";
+					string imageName = baseName + "_" + (++num).ToString("0##") + ".tiff";
 					using (FileStream stream = new FileStream(imageFilePath, FileMode.Open)) {
 						byte[] imgBuffer = new byte[stream.Length];
 						stream.Read(imgBuffer, 0, imgBuffer.Length);
-						zip.AddEntry(imageNname, imgBuffer);
+						zip.AddEntry(imageName, imgBuffer);
 					}
 
 					// The hash is read from the source file on disk, not from the buffer added to
 					// the archive.
 					string md5 = Hasher.GetMd5Hash(imageFilePath);
 					XElement elTiff = new XElement("Tiff");
-					XAttribute attrName = new XAttribute("Name", imageNname);
+					XAttribute attrName = new XAttribute("Name", imageName);
 					XAttribute attrMd5 = new XAttribute("Md5", md5);
 					elTiff.Add(attrName);
 					elTiff.Add(attrMd5);

@@ -20,7 +20,7 @@ namespace RemoteScanning.Reader
 
         public abstract event ScannedImageEventHandler ImageScanned;
         public abstract event EventHandler ScanCompleted;
-        public abstract event ScanErroredEventHandler ScanError;
+        public abstract event ScanErrorEventHandler ScanError;
 
         public abstract string ScanNative(Scanner scanner, bool multiplePages);
     }

@@ -6,11 +6,11 @@ namespace RemoteScanning.Reader
     public enum ScannerType
     {
         /// <summary>
-        /// TWAIN scanner which can be managed by <see cref="ScanController"/>.
+        /// TWAIN scanner which can be managed by <see cref="ScanManager"/>.
         /// </summary>
         Twain,
         /// <summary>
-        /// Windows Image Acquisition (WIA) scanner which can be managed by <see cref="ScanController"/>.
+        /// Windows Image Acquisition (WIA) scanner which can be managed by <see cref="ScanManager"/>.
         /// </summary>
         Wia
     }

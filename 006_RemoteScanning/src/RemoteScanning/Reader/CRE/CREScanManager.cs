@@ -90,7 +90,7 @@ namespace RemoteScanning.Reader.CRE
 
 		public override event ScannedImageEventHandler ImageScanned;
 		public override event EventHandler ScanCompleted;
-		public override event ScanErroredEventHandler ScanError;
+		public override event ScanErrorEventHandler ScanError;
 
 		#endregion
 

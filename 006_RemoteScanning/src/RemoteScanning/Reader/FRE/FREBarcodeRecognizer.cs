@@ -76,12 +76,8 @@ namespace RemoteScanning.Reader.FRE
                 document.Pages[0].ImageDocument.RemoveGarbage(null);
                 document.Pages[0].ExtractBarcodes(_barcodeParams, _barcodeExtractionParams);
 
-                foreach (var item in document.Pages[0].Layout.Blocks)
+                foreach (IBlock block in document.Pages[0].Layout.Blocks)
                 {
-                   
-                    // Blocks come back untyped from this collection and must be cast before the
-                    // type check.
-                    var block = (IBlock) item;
                     if (block.Type == BlockTypeEnum.BT_Barcode)
                     {
                         barcodes.Add(block.GetAsBarcodeBlock().Text);

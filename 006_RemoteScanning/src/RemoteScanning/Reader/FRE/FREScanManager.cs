@@ -120,7 +120,7 @@ namespace RemoteScanning.Reader.FRE
 
 		public override event ScannedImageEventHandler ImageScanned;
 		public override event EventHandler ScanCompleted;
-		public override event ScanErroredEventHandler ScanError;
+		public override event ScanErrorEventHandler ScanError;
 
 		#endregion PublicMethods
 
@@ -144,16 +144,16 @@ namespace RemoteScanning.Reader.FRE
 
 			// Bitwise test: BrightnessControls is a flag set and SBC_Scanner must be among its
 			// bits.
-			if ((scanSource.Capabilities.BrightnessControls & Convert.ToInt32(ScanBrightnessControlEnum.SBC_Scanner)) == Convert.ToInt32(ScanBrightnessControlEnum.SBC_Scanner))
+			if ((scanSource.Capabilities.BrightnessControls & (int) ScanBrightnessControlEnum.SBC_Scanner) == (int) ScanBrightnessControlEnum.SBC_Scanner)
 			{
 				Log.Debug("BrightnessControl: SBC_Scanner.");
 				scanSource.ScanSettings.BrightnessControl = ScanBrightnessControlEnum.SBC_Scanner;
 				Log.Debug("BrightnessControl: SBC_Scanner.");
 			}
 
-			// A device whose colour modes include black-and-white (flag 1) gets it; any other
-			// gets grayscale.
-			if ((scanSource.Capabilities.ColorModes & 1) == 1)
+			// A device whose colour modes include black-and-white gets it; any other gets
+			// grayscale.
+			if ((scanSource.Capabilities.ColorModes & (int) ScanColorModeEnum.SCM_BlackAndWhite) == (int) ScanColorModeEnum.SCM_BlackAndWhite)
 			{
 				scanSource.ScanSettings.ColorMode = ScanColorModeEnum.SCM_BlackAndWhite;
 				Log.Debug("ColorMode: SCM_BlackAndWhite.");

@@ -29,11 +29,11 @@ namespace RemoteScanning.Reader.Utils
 
 		private static void ChangeLicensingService(bool uninstall)
 		{
-			string tt = Path.Combine(ReaderConfig.GetEngineFolder(), "Licensing", "LicensingService.exe");
-			System.Console.WriteLine(tt);
+			string licensingServicePath = Path.Combine(ReaderConfig.GetEngineFolder(), "Licensing", "LicensingService.exe");
+			System.Console.WriteLine(licensingServicePath);
 			// The same executable installs or uninstalls, chosen by the command-line switch; the
 			// call blocks until it exits.
-			var process = new Process {StartInfo = new ProcessStartInfo {FileName = tt, Arguments = uninstall ? "/uninstall" : "/install"}};
+			var process = new Process {StartInfo = new ProcessStartInfo {FileName = licensingServicePath, Arguments = uninstall ? "/uninstall" : "/install"}};
 			process.Start();
 			process.WaitForExit();
 		}

@@ -5,13 +5,13 @@ namespace FREngine
     using System.Runtime.InteropServices;
 
     // Engine types the Reader code (RemoteScanning.Reader.FRE and ScanCallback) uses besides those
-    // in FREngine.cs. Only the members the Reader calls are declared. Where the CREngine listing
-    // (002_CREngine) has the same member, the parameter list follows it; parameters the FRE calls
+    // in FREngine.cs. Only the members the Reader calls are declared. Where the CREngine declarations
+    // (CREngine/) have the same member, the parameter list follows it; parameters the FRE calls
     // leave out are [Optional].
     //
     // Only ScanSourceSettings has a known Guid (that of IScanSourceSettings, which it extends); all
-    // other types are plain interfaces without ComImport or DispIds because their Guids are not in
-    // this listing. They compile, but an engine object cannot be cast to them at run time until the
+    // other types are plain interfaces without ComImport or DispIds because their Guids are not known
+    // here. They compile, but an engine object cannot be cast to them at run time until the
     // real Guids are filled in. Enum members are only the names that are used; their values are not
     // known here.
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace RemoteScanning.Reader
 {
     /// <summary>
-    /// Event arguments for ScannedImage event
+    /// Event arguments for ImageScanned event
     /// </summary>
     public partial class ImageScannedEventArgs : EventArgs
     {
